@@ -794,7 +794,7 @@ public class CharacterShopManager : MonoBehaviour
 	/// </summary>
 	void _updateShopBestPanel(bool isUnlock, GameData.CHAR_ID charID)
 	{
-		if (Singleton<GameData>.Instance.SelectMode != GameData.MODE_ID.ORIGINAL)
+		if (Singleton<GameData>.Instance.SelectMode != GameData.MODE_ID.NORMAL)
 		{
 			shopBestPanel.SetActive(false);
 			return;
@@ -1266,7 +1266,7 @@ public class CharacterShopManager : MonoBehaviour
 			
 			// These unlock types are earned through play, not bought, so the button shows the lock
 			// sprite and _isActiveCharacterBuy stays false.
-			if(selectInfo.unlockType == GameData.UNLOCK_TYPE.ORIGINAL
+			if(selectInfo.unlockType == GameData.UNLOCK_TYPE.BEST
 				|| selectInfo.unlockType == GameData.UNLOCK_TYPE.PVP
 				|| selectInfo.unlockType == GameData.UNLOCK_TYPE.MEDAL_SILVER
 				|| selectInfo.unlockType == GameData.UNLOCK_TYPE.MEDAL_GOLD
@@ -1402,7 +1402,7 @@ public class CharacterShopManager : MonoBehaviour
 			bSelect = false;
 			
 			// unlockType에 따른 개수 표기
-			if(selectInfo.unlockType == GameData.UNLOCK_TYPE.ORIGINAL)
+			if(selectInfo.unlockType == GameData.UNLOCK_TYPE.BEST)
 			{
 				// The naming is crossed here: haveCount is the player's progress and nowCount is
 				// the goal, passed as now and max respectively.

@@ -1,19 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements;
 
 public partial class GameData : Singleton<GameData>
 {
-    /// <summary>
-    /// Both tables stay null until their init method has run, so readers must run after it.
-    /// </summary>
-    public Dictionary<PET_ID, PetAniInfo> g_mapPetInfo;
-    public Dictionary<STAIRS_ID, StairsInfo> g_mapStairsInfo;
-
     /// <summary>
     /// Builds the stair table. Unlike pets, stairs get no sequence number here.
     /// </summary>

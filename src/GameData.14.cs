@@ -1240,9 +1240,9 @@ public partial class GameData : Singleton<GameData> {
         private MODE_ID _modeID;
 
         /// <summary>
-        /// Missions that do not name a mode count toward MODE_ID.MODE_NOMAL.
+        /// Missions that do not name a mode count toward MODE_ID.NORMAL.
         /// </summary>
-        public MissionInfo(int level, int condition, int count, int rewardCount, MODE_ID modeID=MODE_ID.MODE_NOMAL)
+        public MissionInfo(int level, int condition, int count, int rewardCount, MODE_ID modeID=MODE_ID.NORMAL)
         {
             _level = level;
             _condition = condition;
@@ -1667,7 +1667,7 @@ public partial class GameData : Singleton<GameData> {
         public int selectedSkinIndex;
 
         public CharacterAniInfo(CHAR_ID _charID, string _name, int _best, int _total, int _conditionCount, UNLOCK_TYPE _unlockType, 
-            bool isNewEffect, int _price = 0, CHAR_SPECIAL_TYPE _specialType = CHAR_SPECIAL_TYPE.NONE, float _sale=0)
+            bool isNewEffect, int _price = 0, CHAR_SPECIAL_TYPE _specialType = CHAR_SPECIAL_TYPE.NON, float _sale=0)
         {
             setCharacterName(_charID, _name, isNewEffect);
 

@@ -357,7 +357,7 @@ public partial class GameData : Singleton < GameData >
 			foreach ( GameData.DUNGEON_ID dungeonID in Enum.GetValues( typeof( GameData.DUNGEON_ID ) ) )
 				Singleton<UserData>.Instance.setDungeonCompletion ( dungeonID, 0 );
 
-			Singleton<UserData>.Instance.setIntegerCount ( GameData.INTEGER_ID.DUNGEON_LIFE, GameData.DUNGEON_MAX_LIFE );
+			Singleton<UserData>.Instance.setIntegerCount ( GameData.INTEGER_ID.DUNGEON_LIFE, DUNGEON_MAX_LIFE );
 			Singleton<UserData>.Instance.setIntegerCount ( GameData.INTEGER_ID.DUNGEON_UPDATE_DATE, nowWeeklyMissionDay );
 			Singleton<SaveData>.Instance.setData ( SaveData.SAVE_DATA.DUNGEON_COMPLETION, Singleton<SaveData>.Instance.getDictionaryToString ( Singleton<UserData>.Instance.dungeonCompletionDictionary ) ); 
 
@@ -516,7 +516,7 @@ public partial class GameData : Singleton < GameData >
 	public bool getIsCompleteEvent()
 	{
 		// 에그 이벤트
-		if ( Singleton<UserData>.Instance.getEventData ( GameData.EVENT_ID.EVENT_COMPLETE_COUNT ) >= GameData.EVENT_RICECAKE_MAX_GIFT )
+		if ( Singleton<UserData>.Instance.getEventData ( GameData.EVENT_ID.EVENT_COMPLETE_COUNT ) >= EVENT_RICECAKE_MAX_GIFT )
 			return true;
 
 		return false;
@@ -606,7 +606,7 @@ public partial class GameData : Singleton < GameData >
 		int eventCompleteDate = Singleton<UserData>.Instance.getEventData ( GameData.EVENT_ID.EGG_EVENT_COMPLETE_DATE );
 		int eventWeek = Singleton<UserData>.Instance.getEventData ( GameData.EVENT_ID.MELON_EVENT_WEEK );
 
-		if ( eventWeek >= GameData.EVENT_SUMMERVACATION_MAX_WEEK )
+		if ( eventWeek >= EVENT_SUMMERVACATION_MAX_WEEK )
 		{
 			this._isCompleteVacationEvent = true;
 			Singleton<GameData>.Instance.spriteMgr.eventButton.SetActive ( false );

@@ -15,7 +15,7 @@ public partial class GameData : Singleton<GameData>
 	{
 
 		// 한국어가 아니면 종료
-		if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.KO)
+		if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.KOREAN)
 		{
 			// Title progress is tracked only for Korean; other languages skip all counting and
 			// popups.
@@ -237,7 +237,7 @@ public partial class GameData : Singleton<GameData>
 			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.ITEM)
 			{
 				CHARACTER_TITLE_CONDITION_ITEM itemAction = (CHARACTER_TITLE_CONDITION_ITEM) titleConditionInfo.Value.condition1;
-				if (itemAction == CHARACTER_TITLE_CONDITION_ITEM.BASIC_COIN)
+				if (itemAction == CHARACTER_TITLE_CONDITION_ITEM.GOLDPIG)
 				{
 					Singleton<UserData>.Instance.addCharTitleCondition(playCharID, titleConditionInfo.Key, gameScore.getGoldPig);
 				}
@@ -515,7 +515,7 @@ public partial class GameData : Singleton<GameData>
 		{
 			soundFileName = "taekwonboy";
 		}
-		else if(charID == CHAR_ID.CHAR_BUSINESSMAN && skinIndex == 3)
+		else if(charID == CHAR_ID.CHAR_SALESMAN && skinIndex == 3)
 		{
 			soundFileName = "littlebusinessman";
 		}

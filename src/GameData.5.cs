@@ -445,6 +445,32 @@ public partial class GameData : Singleton<GameData>
     }
 
     /// <summary>
+    /// Builds the relay table: RELAY_MAX_COUNT levels, each run by the character of the same
+    /// order in the character table, in its first skin.
+    /// </summary>
+    private void _initRelayMode()
+    {
+        _relayCharacterList.Clear();
+        for (int i = 0; i < RELAY_MAX_COUNT; i++)
+        {
+            _relayCharacterList.Add(new RelayCharacterInfo(i + 1, (CHAR_ID)i, 0, 0.05f, 5f / 10000f));
+        }
+    }
+
+    /// <summary>
+    /// Builds the 100 stages (levels 0 to 99) that getStageMode indexes. Each is a BATTLE stage to
+    /// STAGE_MODE_BATTLE_MAX_STAIRS against the character of the same order in the character table.
+    /// </summary>
+    private void _initStageMode()
+    {
+        _stageModeList.Clear();
+        for (int level = 0; level < 100; level++)
+        {
+            _stageModeList.Add(new StageModeInfo(level, MODE_STAGE_TYPE.BATTLE, (CHAR_ID)level, STAGE_MODE_BATTLE_MAX_STAIRS, 0.1f, 0.005f, 5f / 5000f));
+        }
+    }
+
+    /// <summary>
     /// Stages 0 to 99 map one-to-one onto _stageModeList, so that list must hold at least 100
     /// entries. The stage must also be non-negative, or the index throws.
     /// </summary>

@@ -282,7 +282,7 @@ public partial class GameData : Singleton<GameData>
 
             }
             else if (_isUseRevive == false
-                && GameData.Instance.SelectMode == MODE_ID.BASIC
+                && GameData.Instance.SelectMode == MODE_ID.NORMAL
                 && GameData.Instance.SelectMap != GameData.MAP_ID.MAP_BONUS
                 && stepCnt >= minStepCnt
                 && stepCnt < bestScore
@@ -767,7 +767,7 @@ public partial class GameData : Singleton<GameData>
             PET_ID petID = (PET_ID)i;
 
             // These IDs are markers, not real pets, so they are skipped before PetPath is indexed.
-            if (petID == PET_ID.INTRO
+            if (petID == PET_ID.PET_EMPTY
                 || petID == GameData.PET_ID.PET_NON
                 || petID == PET_ID.PET_MAX)
             {
@@ -809,14 +809,14 @@ public partial class GameData : Singleton<GameData>
     }
 
     /// <summary>
-    /// Only skins with unlock type NON can pass here, and they are gated on team score. Any other
+    /// Only skins with unlock type TEAM can pass here, and they are gated on team score. Any other
     /// type returns false.
     /// </summary>
     public bool getIsUnlockCharacterSkinCondition(CHAR_ID charID, int skinIndex)
     {
         CharacterSkinUnlockInfo skinInfo = this.getCharacterSkinUnlockInfo(charID, skinIndex);
 
-        if (skinInfo.unlockType == UNLOCK_TYPE.NON &&
+        if (skinInfo.unlockType == SKIN_UNLOCK_TYPE.TEAM &&
             UserData.Instance.TeamScore >= skinInfo.unlockCondition)
         {
             return true;
@@ -837,7 +837,7 @@ public partial class GameData : Singleton<GameData>
         bool result = false;
 
         UNLOCK_TYPE unlockType = CharacterPath[charID].unlockType;
-        if (unlockType == UNLOCK_TYPE.NON)
+        if (unlockType == UNLOCK_TYPE.BEST)
         {
             if (bestScore >= CharacterPath[charID].BestCount)
             {

@@ -1,0 +1,17 @@
+// Stand-in for Unity Ads (UnityEngine.Advertisements): there is no ad network here, so no video is
+// ever ready.
+namespace UnityEngine.Advertisements
+{
+    public static class Advertisement
+    {
+        public static bool IsReady()
+        {
+            return false;
+        }
+
+        public static bool IsReady(string placementId)
+        {
+            return false;
+        }
+    }
+}

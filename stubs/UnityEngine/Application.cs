@@ -1,0 +1,44 @@
+// Stand-in for Unity's Application: the device language comes from the LANG environment variable
+// (LANG=ko_KR.UTF-8 gives Korean).
+using System;
+
+namespace UnityEngine
+{
+    public enum SystemLanguage
+    {
+        Chinese,
+        English,
+        French,
+        German,
+        Japanese,
+        Korean,
+        Spanish,
+        Unknown,
+    }
+
+    public static class Application
+    {
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                string lang = Environment.GetEnvironmentVariable("LC_ALL");
+                if (string.IsNullOrEmpty(lang))
+                    lang = Environment.GetEnvironmentVariable("LANG");
+                if (string.IsNullOrEmpty(lang) || lang.Length < 2)
+                    return SystemLanguage.Unknown;
+                switch (lang.Substring(0, 2).ToLowerInvariant())
+                {
+                    case "zh": return SystemLanguage.Chinese;
+                    case "en": return SystemLanguage.English;
+                    case "fr": return SystemLanguage.French;
+                    case "de": return SystemLanguage.German;
+                    case "ja": return SystemLanguage.Japanese;
+                    case "ko": return SystemLanguage.Korean;
+                    case "es": return SystemLanguage.Spanish;
+                    default: return SystemLanguage.Unknown;
+                }
+            }
+        }
+    }
+}
