@@ -193,6 +193,14 @@ namespace UnityEngine
                     copy.SetValue(remap(source.GetValue(i), map), i);
                 return copy;
             }
+            if (value != null && value.GetType().IsClass && value.GetType().Assembly != typeof(object).Assembly && value.GetType().IsDefined(typeof(SerializableAttribute), false))
+            {
+                // A [Serializable] class held in a field is copied by value, as Unity serializes it.
+                object copy = Activator.CreateInstance(value.GetType(), true);
+                foreach (FieldInfo f in value.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    f.SetValue(copy, remap(f.GetValue(value), map));
+                return copy;
+            }
             if (value is IList && value.GetType().IsGenericType)
             {
                 IList copy = (IList)Activator.CreateInstance(value.GetType());
