@@ -37,6 +37,9 @@ public static class SceneBuilder
         gameMgr.UpButton = Child(gameMgrObj, "UpButton", typeof(UISprite), typeof(ButtonAnimationManager));
         gameMgr.TurnButton = Child(gameMgrObj, "TurnButton", typeof(UISprite), typeof(ButtonAnimationManager));
         gameMgr.stageObj = Child(gameMgrObj, "stage", typeof(StageMgr));
+        gameMgr.stageObj.GetComponent<StageMgr>().dropObjectList = Items<UISprite>(gameMgr.stageObj, "dropObject", 3);
+        gameMgr.UpButton.GetComponent<ButtonAnimationManager>().buttonName = "up";
+        gameMgr.TurnButton.GetComponent<ButtonAnimationManager>().buttonName = "turn";
 
         // UI root with the main menu, the in-game UI and the title effect.
         UIRoot = new GameObject("UI Root");
@@ -70,8 +73,12 @@ public static class SceneBuilder
         setUIPrefab(spriteMgr, GameData.UI_TYPE.UNLOCK_REWARD, OpeningPopup(Prefab("UnlockRewardPopup", typeof(UnlockRewardPopupManager))));
         setUIPrefab(spriteMgr, GameData.UI_TYPE.REVIEW, Prefab("ReviewPopup", typeof(ReviewPopupManager)));
         setUIPrefab(spriteMgr, GameData.UI_TYPE.REVIVE, Prefab("RevivePopup", typeof(RevivePopupManager)));
-        setUIPrefab(spriteMgr, GameData.UI_TYPE.GEM_SHOP, Prefab("GemShop", typeof(GemShopManager)));
-        setUIPrefab(spriteMgr, GameData.UI_TYPE.COIN_SHOP, Prefab("CoinShop", typeof(CoinShopManager)));
+        GameObject gemShop = Prefab("GemShop", typeof(GemShopManager));
+        gemShop.GetComponent<GemShopManager>().packLabels = Items<UILabel>(gemShop, "pack", 5);
+        setUIPrefab(spriteMgr, GameData.UI_TYPE.GEM_SHOP, gemShop);
+        GameObject coinShop = Prefab("CoinShop", typeof(CoinShopManager));
+        coinShop.GetComponent<CoinShopManager>().packLabels = Items<UILabel>(coinShop, "pack", 3);
+        setUIPrefab(spriteMgr, GameData.UI_TYPE.COIN_SHOP, coinShop);
         setUIPrefab(spriteMgr, GameData.UI_TYPE.COLLECTION, Prefab("CharacterCollection", typeof(CharacterCollectionManager)));
         GameObject weekly = Prefab("WeeklySelectPopup", typeof(UISprite));
         weekly.GetComponent<UISprite>().spriteName = "ui_weekly_select";
@@ -242,6 +249,14 @@ public static class SceneBuilder
         foreach (Type type in components)
             obj.AddComponent(type);
         return obj;
+    }
+
+    private static T[] Items<T>(GameObject parent, string name, int count) where T : Component
+    {
+        T[] items = new T[count];
+        for (int i = 0; i < count; i++)
+            items[i] = Child(parent, name + (i + 1), typeof(T)).GetComponent<T>();
+        return items;
     }
 
     private static AudioClip Sound(string name)

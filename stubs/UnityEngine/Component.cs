@@ -85,22 +85,11 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent)
         {
-            GameObject go = gameObject;
-            List<GameObject> list = new List<GameObject>();
-            go.collectHierarchy(list);
-            List<GameObject> before = list.FindAll(g => g.activeInHierarchy);
-            detach();
-            attach(newParent);
-            foreach (GameObject g in list)
+            gameObject.changeActivity(() =>
             {
-                bool was = before.Contains(g);
-                if (was == g.activeInHierarchy)
-                    continue;
-                if (was)
-                    g.deactivateComponents();
-                else
-                    g.activateComponents();
-            }
+                detach();
+                attach(newParent);
+            });
         }
 
         internal void attach(Transform newParent)

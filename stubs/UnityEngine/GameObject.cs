@@ -69,12 +69,18 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            if (_activeSelf == value)
-                return;
+            if (_activeSelf != value)
+                changeActivity(() => _activeSelf = value);
+        }
+
+        // Runs a change and then wakes or disables each object of this hierarchy whose activity it
+        // changed.
+        internal void changeActivity(Action change)
+        {
             List<GameObject> list = new List<GameObject>();
             collectHierarchy(list);
             List<GameObject> before = list.FindAll(g => g.activeInHierarchy);
-            _activeSelf = value;
+            change();
             foreach (GameObject go in list)
             {
                 bool was = before.Contains(go);
