@@ -360,14 +360,14 @@ public class UserData : Singleton<UserData>
     #region Character
 
     /// <summary>
-    /// Number of owned characters.
+    /// Number of owned characters, leaving out the invisible slots (random, empty, end marker).
     /// </summary>
     public int getHaveCharacterAmount()
     {
         int count = 0;
         foreach (KeyValuePair<GameData.CHAR_ID, bool> item in charDictionary)
         {
-            if (item.Value)
+            if (item.Value && !Singleton<GameData>.Instance.getIsInvisibleCharacter(item.Key))
                 count++;
         }
 

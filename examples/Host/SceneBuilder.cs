@@ -70,7 +70,13 @@ public static class SceneBuilder
         };
         spriteMgr.uiPrefabList = new GameObject[Enum.GetValues(typeof(GameData.UI_TYPE)).Length];
         setUIPrefab(spriteMgr, GameData.UI_TYPE.UNLOCK, OpeningPopup(Prefab("UnlockPopup", typeof(UnlockPopupManager))));
-        setUIPrefab(spriteMgr, GameData.UI_TYPE.UNLOCK_REWARD, OpeningPopup(Prefab("UnlockRewardPopup", typeof(UnlockRewardPopupManager))));
+        GameObject rewardPopup = Child(_prefabs, "UnlockRewardPopup", typeof(UnlockRewardPopupManager));
+        UnlockRewardPopupManager reward = rewardPopup.GetComponent<UnlockRewardPopupManager>();
+        reward.unlockEffect = Child(rewardPopup, "unlockEffect", typeof(tk2dSpriteAnimator));
+        reward.characterAnimation = Child(rewardPopup, "characterAnimation", typeof(tk2dSpriteAnimator), typeof(CharacterAnimationManager));
+        reward.petAnimation = Child(rewardPopup, "petAnimation", typeof(tk2dSpriteAnimator), typeof(PetAnimationManager));
+        Wire(rewardPopup);
+        setUIPrefab(spriteMgr, GameData.UI_TYPE.UNLOCK_REWARD, OpeningPopup(rewardPopup));
         setUIPrefab(spriteMgr, GameData.UI_TYPE.REVIEW, Prefab("ReviewPopup", typeof(ReviewPopupManager)));
         setUIPrefab(spriteMgr, GameData.UI_TYPE.REVIVE, Prefab("RevivePopup", typeof(RevivePopupManager)));
         GameObject gemShop = Prefab("GemShop", typeof(GemShopManager));
@@ -119,7 +125,15 @@ public static class SceneBuilder
     {
         GameObject shopObj = Child(_prefabs, "CharacterShop", typeof(CharacterShopManager));
         CharacterShopManager shop = shopObj.GetComponent<CharacterShopManager>();
-        shop.charTitleUIPrefab = Prefab("CharacterTitlePopup", typeof(CharacterTitlePopupManager));
+        GameObject titlePopup = Child(_prefabs, "CharacterTitlePopup", typeof(CharacterTitlePopupManager));
+        GameObject row = Child(titlePopup, "titleItem", typeof(CharacterTitleIconManager));
+        titlePopup.GetComponent<CharacterTitlePopupManager>().titleItem = row;
+        Child(row, "progressLabel", typeof(UILabel));
+        Child(row, "rewardButton", typeof(UISprite));
+        Child(row, "rewardLabel", typeof(UILabel));
+        Child(row, "selectMark", typeof(UISprite)).GetComponent<UISprite>().spriteName = "selectMark";
+        Wire(titlePopup);
+        shop.charTitleUIPrefab = titlePopup;
         shop.randomRewardPrefab = Prefab("RandomRewardIcon", typeof(UISprite), typeof(RandomRewardManager));
 
         // Objects the shop looks up by name, and the panels that hold its other objects.
@@ -134,11 +148,11 @@ public static class SceneBuilder
             "charShopSalePanel:charShopSale,charShopSaleAnimation,charShopSaleLabel",
             "charShopNewPanel:charShopNewAnimation",
             "select:CoinBuyLabel",
-            "shopDownPanel:shopDown,shopDownSkinPanel,shopDownLock,shopDownGaugeBg,ShopConditionPanel,ShopConditionCountPanel,shopMapCondition,shopDownConditionText,shopDownConditionLabel,shopDownConditionGaugeLabel,charShopUnlockTimeLabel,shopDownRandomPanel",
-            "shopDownGaugeBg:shopDownGauge",
-            "shopDownRandomPanel:shopDownRandomIcon,shopDownRandomGaugeBg,shopDownRandomButton,shopDownRandomReward,shopDownRandomLabel,shopDownRandomTotalLabel",
+            "shopDownPanel:shopDown,shopDownSkinPanel,shopDownLock,shopDownGaugeBg,ShopConditionPanel,ShopConditionCountPanel,shopMapCondition,shopDownConditionText,shopDownConditionLabel,charShopUnlockTimeLabel,shopDownRandomPanel",
+            "shopDownGaugeBg:shopDownGauge,shopDownConditionGaugeLabel",
+            "shopDownRandomPanel:shopDownRandomIcon,shopDownRandomGaugeBg,shopDownRandomButton,shopDownRandomButtonOff,shopDownRandomButtonMax,shopDownRandomReward,shopDownRandomLabel,shopDownRandomTotalLabel",
             "shopDownRandomGaugeBg:shopDownRandomGauge",
-            "shopDownRandomButton:shopDownRandomButtonOn,shopDownRandomButtonOff,shopDownRandomButtonMax",
+            "shopDownRandomButton:shopDownRandomButtonOn",
         };
         Dictionary<string, string> parentOf = new Dictionary<string, string>();
         foreach (string line in layout)
