@@ -885,8 +885,7 @@ public partial class GameData : Singleton<GameData>
 		GameManager.Player.GetComponent<PlayerMove>().setTurnEffectName("effect_"+charAniName+"_turn");
 
 		Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().isTransformAnimation = true;
-		// The off clip name takes a "werewolf_" prefix, unlike the on clip.
-		Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().transformAnimationName = "werewolf_"+charAniName+"_off";
+		Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().transformAnimationName = charAniName+"_transform_off";
 	}
 
 

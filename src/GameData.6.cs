@@ -21,13 +21,13 @@ public partial class GameData : Singleton<GameData> {
     if (charID == CHAR_ID.CHAR_NURSE && ((int)Singleton<GameData>.Instance.CharacterPath[charID].selectedSkinIndex == 3)) {
       atlasType = GameData.BUTTON_ATLAS.SIXTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_FAIRY) {
+    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_ASTAROTH) {
       atlasType = GameData.BUTTON_ATLAS.SIXTH;
     }
     else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_HOLMES) {
       atlasType = GameData.BUTTON_ATLAS.FIFTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_ASTAROTH) {
+    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_FAIRY) {
       atlasType = GameData.BUTTON_ATLAS.FOURTH;
     }
     else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_ORC) {
@@ -448,6 +448,7 @@ public partial class GameData : Singleton<GameData> {
     int haveCharacterAmount = Singleton<UserData>.Instance.getHaveCharacterAmount();
     Singleton<UserData>.Instance.isGetDailyMissionReward = false;
     Singleton<UserData>.Instance.updateOnOff(ONOFF_ID.DAILY_NEW, true, true);
+    Singleton<UserData>.Instance.dailyMissionDataList.Clear();
 
     // A player with one character gets a single total mission of 1000 on CHAR_SALESMAN. Otherwise
     // two missions of 1500 each go to two different random characters.
@@ -458,9 +459,6 @@ public partial class GameData : Singleton<GameData> {
       Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, charID, playCount, 0, randomCount);
     }
     else {
-      // The single-character branch above does not clear the list. Only this branch starts from an
-      // empty mission list.
-      Singleton<UserData>.Instance.dailyMissionDataList.Clear();
       int randomIndex = 0;
       int randomCount = 1500;
 
