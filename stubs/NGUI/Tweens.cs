@@ -19,24 +19,6 @@ public class UITweener : MonoBehaviour
 
     private float _direction = 1f;
 
-    public void PlayForward()
-    {
-        _direction = 1f;
-        enabled = true;
-    }
-
-    public void PlayReverse()
-    {
-        _direction = -1f;
-        enabled = true;
-    }
-
-    public void ResetToBeginning()
-    {
-        tweenFactor = _direction > 0f ? 0f : 1f;
-        OnUpdate(tweenFactor);
-    }
-
     void Update()
     {
         tweenFactor += _direction * Time.deltaTime / (duration > 0f ? duration : 0.0001f);

@@ -17,26 +17,14 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-
         public void PlayOneShot(AudioClip clip)
         {
             Console.WriteLine("[sound] " + (clip == null ? "(none)" : clip.name));
-        }
-
-        public void Play()
-        {
-            PlayOneShot(clip);
         }
     }
 
     public static class Resources
     {
-        public static Object Load(string path)
-        {
-            return Load(path, typeof(Object));
-        }
-
         public static T Load<T>(string path) where T : Object
         {
             return (T)Load(path, typeof(T));

@@ -28,15 +28,6 @@ namespace UnityEngine
             return _gameObject.GetComponent<T>();
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            return _gameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
-        public void SendMessage(string methodName, object value = null)
-        {
-            _gameObject.SendMessage(methodName, value);
-        }
     }
 
     public class Behaviour : Component
@@ -70,12 +61,6 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
-
-        public Vector3 position
-        {
-            get { return _parent == null ? localPosition : _parent.position + localPosition; }
-            set { localPosition = _parent == null ? value : value - _parent.position; }
-        }
 
         public Transform parent
         {
@@ -116,26 +101,10 @@ namespace UnityEngine
             return children[index];
         }
 
-        /// <summary>Finds a child by name, or by a path of names separated by '/'.</summary>
-        public Transform Find(string path)
+        /// <summary>The direct child of that name, or null.</summary>
+        public Transform Find(string name)
         {
-            Transform current = this;
-            foreach (string part in path.Split('/'))
-            {
-                Transform next = null;
-                foreach (Transform child in current.children)
-                {
-                    if (child.name == part)
-                    {
-                        next = child;
-                        break;
-                    }
-                }
-                if (next == null)
-                    return null;
-                current = next;
-            }
-            return current;
+            return children.Find(child => child.name == name);
         }
     }
 }

@@ -140,12 +140,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            T[] found = GetComponentsInChildren<T>(includeInactive);
-            return found.Length > 0 ? found[0] : default(T);
-        }
-
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             List<GameObject> list = new List<GameObject>();
@@ -192,22 +186,17 @@ namespace UnityEngine
 
         public void SendMessage(string methodName)
         {
-            SendMessage(methodName, null);
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
             bool received = false;
             foreach (Component c in components.ToArray())
             {
                 MonoBehaviour mb = c as MonoBehaviour;
                 if (mb == null || mb._destroyed)
                     continue;
-                MethodInfo m = MonoBehaviour.findMethod(mb.GetType(), methodName, value == null ? -1 : 1);
+                MethodInfo m = MonoBehaviour.findMethod(mb.GetType(), methodName);
                 if (m == null)
                     continue;
                 received = true;
-                m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { value });
+                m.Invoke(mb, null);
             }
             if (!received)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");

@@ -21,23 +21,7 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            if (original is GameObject)
-                return CloneHierarchy((GameObject)original);
-            if (original is Component)
-            {
-                Component source = (Component)original;
-                Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-                CloneHierarchy(source.gameObject, map);
-                return map[source];
-            }
-            Object copy = (Object)original.MemberwiseClone();
-            copy._destroyed = false;
-            return copy;
-        }
-
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Instantiate((Object)original);
+            return CloneHierarchy((GameObject)original);
         }
 
         public static void Destroy(Object obj)
@@ -108,11 +92,7 @@ namespace UnityEngine
 
         private static GameObject CloneHierarchy(GameObject original)
         {
-            return CloneHierarchy(original, new Dictionary<Object, Object>());
-        }
-
-        private static GameObject CloneHierarchy(GameObject original, Dictionary<Object, Object> map)
-        {
+            Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             List<GameObject> sources = new List<GameObject>();
             collect(original, sources);
 
@@ -170,7 +150,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    bool serialized = f.IsPublic || t.Assembly == typeof(Object).Assembly || f.IsDefined(typeof(SerializeField), true);
+                    bool serialized = f.IsPublic || t.Assembly == typeof(Object).Assembly;
                     if (!serialized || f.IsInitOnly || f.Name.StartsWith("_lifecycle"))
                         continue;
                     f.SetValue(dst, remap(f.GetValue(src), map));
@@ -210,11 +190,5 @@ namespace UnityEngine
             }
             return value;
         }
-    }
-
-    /// <summary>Marks a non-public field that Instantiate copies.</summary>
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute
-    {
     }
 }

@@ -2,7 +2,6 @@
 // survives a restart. The file is $PLAYERPREFS_FILE, or PlayerPrefs.json in the working folder.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Text.Json;
 
@@ -41,31 +40,16 @@ namespace UnityEngine
             _values = null;
         }
 
-        public static void SetString(string key, string value) { values[key] = value; }
-        public static void SetInt(string key, int value) { values[key] = value.ToString(CultureInfo.InvariantCulture); }
-        public static void SetFloat(string key, float value) { values[key] = value.ToString(CultureInfo.InvariantCulture); }
+        public static void SetString(string key, string value)
+        {
+            values[key] = value;
+        }
 
         public static string GetString(string key, string defaultValue = "")
         {
             string value;
             return values.TryGetValue(key, out value) ? value : defaultValue;
         }
-
-        public static int GetInt(string key, int defaultValue = 0)
-        {
-            int result;
-            return int.TryParse(GetString(key, null), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
-        }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            float result;
-            return float.TryParse(GetString(key, null), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
-        }
-
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
-        public static void DeleteAll() { values.Clear(); }
 
         public static void Save()
         {
