@@ -306,4 +306,15 @@ public class PopupTests
         Assert.Equal(open.EndsWith("done"), closed.Contains("[callback] done"));
         Assert.DoesNotContain(balance.Split(':')[0], closed);
     }
+
+    // showUI opens a copy of the UI root's prefab for the type under the given parent, or gives
+    // null for a type the UI root has no prefab for.
+    [Theory]
+    [InlineData("REVIEW", "ReviewPopup(Clone)")]
+    [InlineData("SETTING", "null")]
+    public void ShowUIOpensThePrefabOfItsType(string type, string shown)
+    {
+        TestGame game = new TestGame();
+        Assert.EndsWith(shown, game.Run("GameData showUI " + type + " \"UI Root\"").Trim());
+    }
 }
