@@ -149,12 +149,13 @@ public class PlayerMove : MonoBehaviour
         _playSound(SoundBonus);
     }
 
-    // Plays on the scene's AudioSource (GameMgr) when the Sound setting is on.
+    // Plays on the scene's AudioSource (GameMgr) when the Sound setting is on, through the sound
+    // throttle, so pickups in quick succession do not pile up.
     private void _playSound(AudioClip clip)
     {
         if (Singleton<GameData>.Instance.Sound)
         {
-            Singleton<GameData>.Instance.GameManager.playAudioClip(clip);
+            Singleton<SoundManager>.Instance.playSound(Singleton<GameData>.Instance.GameMgr.GetComponent<AudioSource>(), clip);
         }
     }
 }

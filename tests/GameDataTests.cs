@@ -394,7 +394,7 @@ public class GameDataTests
     public void SoundsPlayOnlyWithSoundOn(bool sound)
     {
         TestGame game = new TestGame(progress: u => u.bSound = sound);
-        string played = game.Run("GameData playSound COIN\nGameData playSound BONUS\nGameData playCharacterSound CHAR_KNIGHT 2 true\nGameData playPetSound PET_FOX true");
+        string played = game.Run("frames 7\nGameData playSound COIN\nframes 7\nGameData playSound BONUS\nGameData playCharacterSound CHAR_KNIGHT 2 true\nGameData playPetSound PET_FOX true");
         Assert.Equal(sound ? 4 : 0, played.Split("[sound]").Length - 1);
         Assert.Equal(sound, played.Contains("[sound] Sound/character/sound_female"));
         game.Run("GameData playCharacterSound CHAR_SALESMAN 3 false");

@@ -174,21 +174,11 @@ public class PopupTests
     public void SoundWithinATenthOfASecondOfTheLastOneIsSkipped()
     {
         TestGame game = new TestGame();
-        SoundManager sound = Singleton<SoundManager>.Instance;
-        AudioSource audio = game.Data.GameMgr.GetComponent<AudioSource>();
-        AudioClip clip = new AudioClip { name = "tick" };
-        StringWriter played = new StringWriter();
-        Console.SetOut(played);
-        sound.playSound(audio, clip);
-        EngineLoop.RunFrames(7);
-        sound.playSound(audio, clip);
-        sound.playSound(audio, clip);
-        EngineLoop.RunFrames(3);
-        sound.playSound(audio, clip);
-        // 7 frames after the last sound played; the skipped one does not restart the wait.
-        EngineLoop.RunFrames(4);
-        sound.playSound(audio, clip);
-        Assert.Equal("[sound] tick\n[sound] tick\n", played.ToString().Replace("\r", ""));
+        // At start-up, 7 frames (0.117 s) on, in the same frame, 3 frames on, and 7 frames after
+        // the last sound played: the skipped ones do not restart the wait.
+        string played = game.Run("GameData playSound COIN\nframes 7\nGameData playSound COIN\nGameData playSound BIG_COIN\nframes 3\nGameData playSound BONUS\nframes 4\nGameData playSound COIN");
+        Assert.Equal(2, Count(played, "[sound] "));
+        Assert.Equal(2, Count(played, "[sound] Sound/SoundCoin"));
     }
 
     [Theory]

@@ -24,6 +24,7 @@ public static class SceneBuilder
         _prefabs.SetActive(false);
 
         new GameObject("Camera").AddComponent<UICamera>();
+        new GameObject("SoundManager").AddComponent<SoundManager>();
 
         // GameMgr with the player, the pet, the in-game buttons and the stage.
         GameObject gameMgrObj = new GameObject("GameMgr");
