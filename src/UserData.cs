@@ -286,6 +286,8 @@ public class UserData : Singleton<UserData>
         _load(SaveData.SAVE_DATA.FAVORITE, favoriteList);
         _load(SaveData.SAVE_DATA.RANDOM_CHARACTER_LIST, randomCharacterList);
 
+        // A new player has cleared no event mission day yet (day 0 is the first one).
+        _eventDictionary[GameData.EVENT_ID.COMPLETE_MISSION_DATE] = -1;
         _load(SaveData.SAVE_DATA.EVENT_DATA, _eventDictionary);
         _load(SaveData.SAVE_DATA.STATUS, _statusDictionary);
         _load(SaveData.SAVE_DATA.TICKET, _ticketDictionary);

@@ -311,6 +311,14 @@ public class GameDataTests
     }
 
     [Fact]
+    public void NewPlayerCountsTheFirstEventMissionDay()
+    {
+        TestGame game = new TestGame();
+        game.Run("GameData _updateEventMissionScore TOTAL 400");
+        Assert.Equal(400, game.Restart().User.getEventData(EVENT_ID.DAILY_1));
+    }
+
+    [Fact]
     public void EventsFollowTheirRewards()
     {
         TestGame game = new TestGame(progress: u =>
