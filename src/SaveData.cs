@@ -138,6 +138,12 @@ public class SaveData : Singleton<SaveData>
         PlayerPrefs.Save();
     }
 
+    // 종료할 때 남은 값을 저장한다.
+    private void OnApplicationQuit()
+    {
+        updateSaveData();
+    }
+
     /// <summary>
     /// The stored text of a key (a staged value first), "" when there is none.
     /// </summary>

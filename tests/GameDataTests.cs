@@ -420,7 +420,6 @@ public class GameDataTests
         Assert.Equal("False", Call(game, "getIsFavorite CHAR_SALESMAN"));
         Assert.Equal("True", Call(game, "setFavorite " + (CHAR_ID)3));
         Assert.Equal("True", Call(game, "setFavorite CHAR_SALESMAN"));
-        game.Run("SaveData updateSaveData");
         Assert.Equal(8, game.Restart().User.favoriteList.Count);
     }
 

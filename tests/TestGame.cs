@@ -57,9 +57,10 @@ public class TestGame
         return Run("screen");
     }
 
-    /// <summary>The same player starting the game again.</summary>
+    /// <summary>The same player quitting and starting the game again.</summary>
     public TestGame Restart()
     {
+        Application.Quit();
         return new TestGame(SaveFile);
     }
 }

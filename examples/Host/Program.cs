@@ -1,8 +1,9 @@
 using System;
+using UnityEngine;
 
 /// <summary>
 /// Builds the scene, opens the character shop as the main menu does, then runs one command a line
-/// from standard input (see Commands).
+/// from standard input (see Commands), and quits the application at the end of the input.
 /// </summary>
 public static class Program
 {
@@ -16,5 +17,6 @@ public static class Program
         {
             commands.Run(line);
         }
+        Application.Quit();
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's Application: the device language comes from the LANG environment variable
-// (LANG=ko_KR.UTF-8 gives Korean).
+// (LANG=ko_KR.UTF-8 gives Korean); Quit sends OnApplicationQuit to every live behaviour.
 using System;
 
 namespace UnityEngine
@@ -37,6 +37,19 @@ namespace UnityEngine
                     case "ko": return SystemLanguage.Korean;
                     case "es": return SystemLanguage.Spanish;
                     default: return SystemLanguage.Unknown;
+                }
+            }
+        }
+
+        public static void Quit()
+        {
+            foreach (GameObject go in GameObject.all.ToArray())
+            {
+                foreach (Component c in go.components.ToArray())
+                {
+                    MonoBehaviour mb = c as MonoBehaviour;
+                    if (mb != null && mb._lifecycleAwoken && EngineLoop.isLive(mb))
+                        mb.callMessage("OnApplicationQuit");
                 }
             }
         }

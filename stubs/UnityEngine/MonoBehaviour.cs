@@ -1,5 +1,5 @@
-// Stand-in for Unity's MonoBehaviour: Awake, OnEnable, OnDisable, Start, Update and OnDestroy are
-// found by name and called by reflection as Unity does.
+// Stand-in for Unity's MonoBehaviour: Awake, OnEnable, OnDisable, Start, Update, OnDestroy and
+// OnApplicationQuit are found by name and called by reflection as Unity does.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -103,7 +103,7 @@ namespace UnityEngine
             }
         }
 
-        private static bool isLive(MonoBehaviour mb)
+        internal static bool isLive(MonoBehaviour mb)
         {
             return !mb._destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
         }
