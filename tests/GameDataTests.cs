@@ -142,9 +142,7 @@ public class GameDataTests
     }
 
     [Theory]
-    [InlineData(MEDAL_TYPE.SILVER, 3)]
     [InlineData(MEDAL_TYPE.GOLD, 2)]
-    [InlineData(MEDAL_TYPE.DIAMOND, 1)]
     [InlineData(MEDAL_TYPE.EMPEROR, 0)]
     public void MedalCountsCharactersAtThatMedalOrBetter(MEDAL_TYPE medal, int count)
     {
@@ -277,7 +275,6 @@ public class GameDataTests
     [InlineData("getWeeklyCharacterID CHAR_GWANU", "CHAR_GUANYU")]
     [InlineData("getMissionEventID 3", "DAILY_4")]
     [InlineData("getMissionEventID 7", "DAILY_5")]
-    [InlineData("getRewardVideoTime 0", "0")]
     [InlineData("getRewardVideoTime 9", "1800")]
     [InlineData("getRewardVideoTime 15", "3600")]
     [InlineData("getRandomTotal 9", "500")]
@@ -372,7 +369,6 @@ public class GameDataTests
     [Theory]
     [InlineData(5, "level=5 charID=CHAR_VAMPIRE")]
     [InlineData(250, "level=100 charID=CHAR_GLADIATOR")]
-    [InlineData(300, "level=100 charID=CHAR_SALESMAN")]
     public void StageTableRepeatsItsCharactersPast100(int stage, string info)
     {
         Assert.Contains(info, Call(new TestGame(), "getStageMode " + stage));

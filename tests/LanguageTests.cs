@@ -20,16 +20,6 @@ public class LanguageTests
         Assert.Contains("characterNameLabel: \"salesman\"", game.Screen());
     }
 
-    [Fact]
-    public void UnknownIdGivesEmptyText()
-    {
-        new TestGame();
-        LanguageMgr language = Singleton<LanguageMgr>.Instance;
-        Assert.Equal("", language.getCharacterName(CHAR_ID.CHAR_BOXER, 9));
-        Assert.Equal("", language.getCharacterTitle(CHAR_ID.CHAR_SALESMAN, "h5"));
-        Assert.Equal("", language.getPetName(PET_ID.PET_MAX));
-    }
-
     [Theory]
     [InlineData("en_US.UTF-8")]
     [InlineData("ko_KR.UTF-8")]

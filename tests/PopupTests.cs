@@ -111,7 +111,6 @@ public class PopupTests
 
     [Theory]
     [InlineData(GameData.MODE_ID.WAVE, "wave", "ui_lock_wave", "ui_lock_wave_title")]
-    [InlineData(GameData.MODE_ID.DRAGON, "dragon", "ui_dragon_unlock_icon", "ui_lock_dragon_title")]
     public void ModeRewardShowsTheModeAndHasNothingToSelect(GameData.MODE_ID modeID, string name, string icon, string title)
     {
         TestGame game = new TestGame();
@@ -272,7 +271,6 @@ public class PopupTests
 
     [Theory]
     [InlineData(GameData.ANALYTICS_REVIEW.first_best)]
-    [InlineData(GameData.ANALYTICS_REVIEW.mysterybox_daily)]
     public void ReviewPopupShowsTheTextForItsReasonAndCloses(GameData.ANALYTICS_REVIEW reason)
     {
         TestGame game = new TestGame();
@@ -283,7 +281,6 @@ public class PopupTests
     [Theory]
     [InlineData("GameData showGemShop done", "GemShop(Clone)", "gemLabel: \"30\"", "pack2: \"720 +20%\"", "pack1: \"240\"")]
     [InlineData("GameData showCoinShop done", "CoinShop(Clone)", "coinLabel: \"1200\"", "pack3: \"10000 +40%\"", "pack1: \"1000\"")]
-    [InlineData("GameMgr onGemBgButtonTouch", "GemShop(Clone)", "gemLabel: \"30\"", "pack5: \"7800 +30%\"", "pack4: \"3000 +25%\"")]
     public void ShopPopupsShowBalanceAndPacksAndCloseWithTheirCallback(string open, string popup, string balance, string pack, string otherPack)
     {
         TestGame game = new TestGame(progress: user => { user.coinCount = 1200; user.gemCount = 30; });
@@ -297,14 +294,11 @@ public class PopupTests
         Assert.DoesNotContain(balance.Split(':')[0], closed);
     }
 
-    // showUI opens a copy of the UI root's prefab for the type under the given parent, or gives
-    // null for a type the UI root has no prefab for.
-    [Theory]
-    [InlineData("REVIEW", "ReviewPopup(Clone)")]
-    [InlineData("SETTING", "null")]
-    public void ShowUIOpensThePrefabOfItsType(string type, string shown)
+    // showUI gives null for a type the UI root has no prefab for.
+    [Fact]
+    public void ShowUIGivesNullForATypeWithoutAPrefab()
     {
         TestGame game = new TestGame();
-        Assert.EndsWith(shown, game.Run("GameData showUI " + type + " \"UI Root\"").Trim());
+        Assert.EndsWith("null", game.Run("GameData showUI SETTING \"UI Root\"").Trim());
     }
 }

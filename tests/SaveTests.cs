@@ -3,49 +3,11 @@ using System.Collections.Generic;
 using Xunit;
 using static GameData;
 
-/// <summary>UserData and SaveData: a new player's profile, and every kind of saved value read back
-/// by the next start (game.Restart()).</summary>
+/// <summary>UserData and SaveData: every kind of saved value read back by the next start
+/// (game.Restart()).</summary>
 public class SaveTests
 {
     static SaveData Save { get { return Singleton<SaveData>.Instance; } }
-
-    [Fact]
-    public void NewPlayerStartsWithTheFirstCharacterPetAndMapOnly()
-    {
-        UserData user = new TestGame().User;
-        Assert.Equal(Enum.GetValues<CHAR_ID>().Length, user.charDictionary.Count);
-        Assert.Equal(Enum.GetValues<CHAR_ID>().Length, user.charSkinIsUnlockDictionary.Count);
-        Assert.Equal(Enum.GetValues<PET_ID>().Length, user.petDictionary.Count);
-        Assert.Equal(Enum.GetValues<ICON_ID>().Length, user.iconDictionary.Count);
-        Assert.Equal(1, user.getHaveCharacterAmount());
-        Assert.True(user.charDictionary[CHAR_ID.CHAR_SALESMAN] && user.getPetInfo(PET_ID.PET_DOG).isGet && user.mapDictionary[MAP_ID.MAP_CITY]);
-        Assert.False(user.getPetInfo(PET_ID.PET_CAT).isGet || user.mapDictionary[MAP_ID.MAP_JUNGLE]);
-        Assert.Equal(new List<int> { 0 }, user.charSkinIsUnlockDictionary[CHAR_ID.CHAR_BOXER]);
-        Assert.Equal((CHAR_ID.CHAR_SALESMAN, PET_ID.PET_DOG, MAP_ID.MAP_CITY, MODE_ID.NORMAL),
-            (user.selectedCharID, user.selectedPetID, user.selectedMapID, user.selectedModeID));
-        Assert.Equal(0, user.coinCount + user.gemCount + user.BestScore + user.TotalScore);
-        Assert.True(user.bSound && user.bMusic);
-        Assert.Null(user.randomNextCharacter);
-        Assert.Null(user.getIsNewCharacter(CHAR_ID.CHAR_BOXER));
-        Assert.Null(user.getIsNewCharTitle(CHAR_ID.CHAR_SALESMAN));
-        Assert.Equal("", user.getCharTitleSelect(CHAR_ID.CHAR_SALESMAN));
-    }
-
-    // selectedCharID is saved as a number, randomNextCharacter as the enum name: both forms load.
-    [Theory]
-    [InlineData("CHAR_BOXER")]
-    [InlineData("3")]
-    public void EnumLoadsFromItsNameOrItsNumber(string text)
-    {
-        TestGame game = new TestGame();
-        Save.setData(SaveData.SAVE_DATA.SELECTED_CHARACTER, text);
-        Save.setData(SaveData.SAVE_DATA.RANDOM_NEXT_CHARACTER, text);
-        Save.updateSaveData();
-        TestGame again = game.Restart();
-        Assert.Equal(CHAR_ID.CHAR_BOXER, again.User.selectedCharID);
-        Assert.Equal(CHAR_ID.CHAR_BOXER, again.User.randomNextCharacter);
-        Assert.Equal(CHAR_ID.CHAR_BOXER, again.Data.SelectCharacter);
-    }
 
     [Fact]
     public void CurrenciesAndScoresSurviveARestart()

@@ -12,14 +12,25 @@ using Xunit;
 public class TestGame
 {
     public readonly string SaveFile;
+    // One save file a test run: each new player starts it afresh, and the run's end deletes it.
+    private static readonly string NewPlayerSaveFile = Path.Combine(Path.GetTempPath(), "stairs-test-" + Environment.ProcessId + ".json");
     public CharacterShopManager Shop;
     private readonly StringWriter _output = new StringWriter();
+
+    static TestGame()
+    {
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => File.Delete(NewPlayerSaveFile);
+    }
 
     /// <param name="saveFile">the save file of an earlier game, to start from its progress</param>
     /// <param name="language">the device language (LANG)</param>
     public TestGame(string saveFile = null, string language = "en_US.UTF-8", Action<UserData> progress = null)
     {
-        SaveFile = saveFile ?? Path.Combine(Path.GetTempPath(), "stairs-test-" + Guid.NewGuid().ToString("N") + ".json");
+        if (saveFile == null)
+        {
+            File.Delete(NewPlayerSaveFile);
+        }
+        SaveFile = saveFile ?? NewPlayerSaveFile;
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", SaveFile);
         Environment.SetEnvironmentVariable("LANG", language);
         Environment.SetEnvironmentVariable("LC_ALL", null);

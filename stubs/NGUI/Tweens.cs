@@ -1,5 +1,5 @@
 // Stand-ins for NGUI's tweens: the factor runs from 0 to 1 over `duration` seconds of frame time;
-// a tween played Once then disables itself and sends `callWhenFinished` to `eventReceiver`.
+// a tween played Once then disables itself and sends `callWhenFinished` to its object.
 using UnityEngine;
 
 public class UITweener : MonoBehaviour
@@ -7,13 +7,11 @@ public class UITweener : MonoBehaviour
     public enum Style
     {
         Once,
-        Loop,
         PingPong,
     }
 
     public Style style = Style.Once;
     public float duration = 1f;
-    public GameObject eventReceiver;
     public string callWhenFinished;
     public float tweenFactor;
 
@@ -25,9 +23,7 @@ public class UITweener : MonoBehaviour
         bool finished = false;
         if (tweenFactor > 1f || tweenFactor < 0f)
         {
-            if (style == Style.Loop)
-                tweenFactor -= Mathf.Floor(tweenFactor);
-            else if (style == Style.PingPong)
+            if (style == Style.PingPong)
             {
                 tweenFactor = tweenFactor > 1f ? 2f - tweenFactor : -tweenFactor;
                 _direction = -_direction;
@@ -43,7 +39,7 @@ public class UITweener : MonoBehaviour
         {
             enabled = false;
             if (!string.IsNullOrEmpty(callWhenFinished))
-                (eventReceiver != null ? eventReceiver : gameObject).SendMessage(callWhenFinished);
+                gameObject.SendMessage(callWhenFinished);
         }
     }
 

@@ -8,10 +8,5 @@ namespace UnityEngine.Advertisements
         {
             return false;
         }
-
-        public static bool IsReady(string placementId)
-        {
-            return false;
-        }
     }
 }

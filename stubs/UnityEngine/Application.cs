@@ -6,13 +6,8 @@ namespace UnityEngine
 {
     public enum SystemLanguage
     {
-        Chinese,
         English,
-        French,
-        German,
-        Japanese,
         Korean,
-        Spanish,
         Unknown,
     }
 
@@ -29,13 +24,8 @@ namespace UnityEngine
                     return SystemLanguage.Unknown;
                 switch (lang.Substring(0, 2).ToLowerInvariant())
                 {
-                    case "zh": return SystemLanguage.Chinese;
                     case "en": return SystemLanguage.English;
-                    case "fr": return SystemLanguage.French;
-                    case "de": return SystemLanguage.German;
-                    case "ja": return SystemLanguage.Japanese;
                     case "ko": return SystemLanguage.Korean;
-                    case "es": return SystemLanguage.Spanish;
                     default: return SystemLanguage.Unknown;
                 }
             }

@@ -15,10 +15,6 @@ namespace UnityEngine
         internal bool _activeSelf = true;
         private readonly Transform _transform;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, true)
         {
         }

@@ -73,7 +73,6 @@ namespace UnityEngine
 
         public static void RunFrame()
         {
-            Time.frameCount++;
             Time.time += Time.deltaTime;
 
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -123,7 +122,6 @@ namespace UnityEngine
             foreach (GameObject go in GetRootObjects())
                 Object.Destroy(go);
             Time.time = 0f;
-            Time.frameCount = 0;
             PlayerPrefs.reload();
         }
     }

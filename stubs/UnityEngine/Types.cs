@@ -71,7 +71,6 @@ namespace UnityEngine
     {
         public static float time;
         public static float deltaTime = 1f / 60f;
-        public static int frameCount;
     }
 
     public static class Random
@@ -101,13 +100,5 @@ namespace UnityEngine
         {
             Console.WriteLine("[error] " + message);
         }
-    }
-}
-
-namespace UnityEngine
-{
-    public static class Mathf
-    {
-        public static float Floor(float f) { return (float)System.Math.Floor(f); }
     }
 }
