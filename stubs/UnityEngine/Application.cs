@@ -33,14 +33,10 @@ namespace UnityEngine
 
         public static void Quit()
         {
-            foreach (GameObject go in GameObject.all.ToArray())
+            foreach (MonoBehaviour mb in EngineLoop.awokenBehaviours())
             {
-                foreach (Component c in go.components.ToArray())
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null && mb._lifecycleAwoken && EngineLoop.isLive(mb))
-                        mb.callMessage("OnApplicationQuit");
-                }
+                if (EngineLoop.isLive(mb))
+                    mb.callMessage("OnApplicationQuit");
             }
         }
     }

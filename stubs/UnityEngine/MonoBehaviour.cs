@@ -75,18 +75,7 @@ namespace UnityEngine
         {
             Time.time += Time.deltaTime;
 
-            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (GameObject go in GameObject.all.ToArray())
-            {
-                if (!go.activeInHierarchy)
-                    continue;
-                foreach (Component c in go.components.ToArray())
-                {
-                    MonoBehaviour mb = c as MonoBehaviour;
-                    if (mb != null && mb._lifecycleAwoken)
-                        behaviours.Add(mb);
-                }
-            }
+            List<MonoBehaviour> behaviours = awokenBehaviours();
             foreach (MonoBehaviour mb in behaviours)
             {
                 if (!mb._lifecycleStarted && isLive(mb))
@@ -100,6 +89,24 @@ namespace UnityEngine
                 if (mb._lifecycleStarted && isLive(mb))
                     mb.callMessage("Update");
             }
+        }
+
+        // The awoken behaviours of the active objects, in scene order.
+        internal static List<MonoBehaviour> awokenBehaviours()
+        {
+            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+            foreach (GameObject go in GameObject.all.ToArray())
+            {
+                if (!go.activeInHierarchy)
+                    continue;
+                foreach (Component c in go.components.ToArray())
+                {
+                    MonoBehaviour mb = c as MonoBehaviour;
+                    if (mb != null && mb._lifecycleAwoken)
+                        behaviours.Add(mb);
+                }
+            }
+            return behaviours;
         }
 
         internal static bool isLive(MonoBehaviour mb)
