@@ -1031,8 +1031,8 @@ public class CharacterShopManager : MonoBehaviour
 			// 스킨 리스트
 			GameData.CharacterAniInfo selectInfo = Singleton<GameData>.Instance.CharacterPath[charID];
 			List<GameData.CharacterSkinInfo> activeSkinList = new List<GameData.CharacterSkinInfo>();
-			// Only active skins count. The icon slots are filled in active-skin order, but the
-			// unlock check and the highlight use the slot index i.
+			// Only active skins count. Icon i stands for skin i, as the taps, the unlock check and
+			// the highlight read it; an inactive skin's icon stays hidden.
 			for(int i=0; i<selectInfo.skinList.Count; i++)
 			{
 				if(selectInfo.skinList[i].isActive == true)
@@ -1055,10 +1055,13 @@ public class CharacterShopManager : MonoBehaviour
 
 				// Icons are centred on x=0 with a spacing of 150. Example: three skins sit at
 				// -150, 0 and 150. Two skins sit at -75 and 75.
-				for (int i=0; i<poolCount; i++)
+				int slot = 0;
+				for (int i=0; i<selectInfo.skinList.Count; i++)
 				{
+					if (selectInfo.skinList[i].isActive == false)
+						continue;
 					SkinIconList[i].iconBg.SetActive(true);
-					SkinIconList[i].iconBg.transform.localPosition = new Vector3((float)(i * 150 - (poolCount-1f) * 0.5 * 150), -390f, 0f);
+					SkinIconList[i].iconBg.transform.localPosition = new Vector3((float)(slot++ * 150 - (poolCount-1f) * 0.5 * 150), -390f, 0f);
 
 					// IsUnlockedSkin 체크
 					bool isUnlockedSkin		= false;
@@ -1090,7 +1093,7 @@ public class CharacterShopManager : MonoBehaviour
 						SkinIconList[i].icon.GrayScale(true);
 						SkinIconList[i].isUnlock = false;
 					}
-					SkinIconList[i].icon.spriteName = activeSkinList[i].aniName.iconName;
+					SkinIconList[i].icon.spriteName = selectInfo.skinList[i].aniName.iconName;
 					
 					if (_selectedSkinIndex == i)
 					{

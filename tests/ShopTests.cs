@@ -214,6 +214,16 @@ public class ShopTests
         Assert.Contains("select: [ui_button_select]", game.Run("CharacterShop onSelectSkinIcon1\nscreen"));
     }
 
+    [Fact]
+    public void SkinIconPicksTheSkinItShowsPastAnInactiveOne()
+    {
+        TestGame game = Open(CHAR_WUSHU, user => { user.charDictionary[CHAR_WUSHU] = true; user.charSkinIsUnlockDictionary[CHAR_WUSHU].Add(2); });
+        string screen = game.Screen();
+        AssertShows(screen, "skinIcon3: [ui_shop_skin_icon_off]\n        icon: [ui_icon_wushusword]\n");
+        Assert.DoesNotContain("skinIcon2", screen);   // wushuspear is not active
+        AssertShows(game.Run("CharacterShop onSelectSkinIcon3\nscreen"), "select: [ui_button_select]", "Player: wushusword / wushusword_idle");
+    }
+
     // Job 7
     [Fact]
     public void ConfirmSavesCharacterAndSkinAndClosesTheShop()
