@@ -129,7 +129,7 @@ public partial class GameData : Singleton<GameData>
         g_mapPetInfo[PET_ID.PET_SHRIMP] = new PetAniInfo(PET_ID.PET_SHRIMP, "shrimp", 5000, new List<int> { 35000, 50000 }, PET_UNLOCK_TYPE.COIN, 0);
         g_mapPetInfo[PET_ID.PET_TOAD] = new PetAniInfo(PET_ID.PET_TOAD, "toad", 5000, new List<int> { 35000, 50000 }, PET_UNLOCK_TYPE.COIN, 0);
         g_mapPetInfo[PET_ID.PET_BEE] = new PetAniInfo(PET_ID.PET_BEE, "bee", 5000, new List<int> { 35000, 50000 }, PET_UNLOCK_TYPE.COIN, 0);
-        g_mapPetInfo[PET_ID.PET_SHOOTINGSTAR] = new PetAniInfo(PET_ID.PET_SHOOTINGSTAR, "shootingstar", 6000, new List<int> { 4000, 60000 }, PET_UNLOCK_TYPE.COIN, 0);
+        g_mapPetInfo[PET_ID.PET_SHOOTINGSTAR] = new PetAniInfo(PET_ID.PET_SHOOTINGSTAR, "shootingstar", 6000, new List<int> { 40000, 60000 }, PET_UNLOCK_TYPE.COIN, 0);
         g_mapPetInfo[PET_ID.PET_TANK] = new PetAniInfo(PET_ID.PET_TANK, "tank", 6000, new List<int> { 40000, 60000 }, PET_UNLOCK_TYPE.COIN, 0);
         g_mapPetInfo[PET_ID.PET_RUDOLPH] = new PetAniInfo(PET_ID.PET_RUDOLPH, "rudolph", 3500, new List<int> { }, PET_UNLOCK_TYPE.COMBINE, 0);
         // combineCharID is set after construction, so this line must follow the one that stores

@@ -167,8 +167,10 @@ public class GameDataTests
             u.updatePetCount(PET_ID.PET_CAT, 9000, true);
             u.updatePetCount(PET_ID.PET_PIG, 10000, true);
             u.updatePetUnlock(PET_ID.PET_PIG, true);
+            u.updatePetCount(PET_ID.PET_SHOOTINGSTAR, 64000, true);
+            u.updatePetUnlock(PET_ID.PET_SHOOTINGSTAR, true);
         });
-        // dog 2000+3000 passed, cat not owned, pig 4500 passed but 6000 not
+        // dog 2000+3000 passed, cat not owned, pig 4500 passed but 6000 not, shooting star 40000 passed but 60000 not
         Assert.Equal("1", Call(game, "getPetMaxMedal"));
     }
 
