@@ -1613,7 +1613,7 @@ public partial class GameData : Singleton<GameData> {
                         iconName = "ui_icon_off_random_1";
                     }
                     else {
-                        iconName = "ui_icon_random";
+                        iconName = "ui_icon_off_random";
                     }                                        
 
                     return iconName;

@@ -21,19 +21,19 @@ public partial class GameData : Singleton<GameData> {
     if (charID == CHAR_ID.CHAR_NURSE && ((int)Singleton<GameData>.Instance.CharacterPath[charID].selectedSkinIndex == 3)) {
       atlasType = GameData.BUTTON_ATLAS.SIXTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_ASTAROTH) {
+    else if (charID >= GameData.CHAR_ID.CHAR_ASTAROTH) {
       atlasType = GameData.BUTTON_ATLAS.SIXTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_HOLMES) {
+    else if (charID >= GameData.CHAR_ID.CHAR_HOLMES) {
       atlasType = GameData.BUTTON_ATLAS.FIFTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_FAIRY) {
+    else if (charID >= GameData.CHAR_ID.CHAR_FAIRY) {
       atlasType = GameData.BUTTON_ATLAS.FOURTH;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_ORC) {
+    else if (charID >= GameData.CHAR_ID.CHAR_ORC) {
       atlasType = GameData.BUTTON_ATLAS.THIRD;
     }
-    else if (Singleton<GameData>.Instance.SelectCharacter >= GameData.CHAR_ID.CHAR_GROOM) {
+    else if (charID >= GameData.CHAR_ID.CHAR_GROOM) {
       atlasType = GameData.BUTTON_ATLAS.SECOND;
     }
 
@@ -553,9 +553,8 @@ public partial class GameData : Singleton<GameData> {
     // later call fails.
     Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.SELECTED_CHARACTER, Convert.ToInt32(Singleton<UserData>.Instance.selectedCharID).ToString());
     Singleton<SaveData>.Instance.updateSaveData();
-    // The shared animation name is set with skin 0 first. The line below then applies the
-    // character's stored skin on the GameMgr instance.
-    GameManager.updateCharacterAniName(Singleton<GameData>.Instance.SelectCharacter, 0);
+    // The shared animation name is set with the character's stored skin, as changeSelectSkin does.
+    GameManager.updateCharacterAniName(Singleton<GameData>.Instance.SelectCharacter, Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].selectedSkinIndex);
     Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().runStandardAnimation();
     Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().updateCharacterAniName(Singleton<GameData>.Instance.SelectCharacter, Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].selectedSkinIndex);
     Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().updateDropObject();
