@@ -442,7 +442,6 @@ public class GameDataTests
     public void LaterCharactersTakeLaterButtonAtlases(CHAR_ID charID, string atlas)
     {
         TestGame game = new TestGame();
-        game.Data.SelectCharacter = charID;
         Assert.Equal("Atlas/SkinButton" + atlas + "_Atlas", Call(game, "getSpecialButtonAtlasName " + charID));
     }
 
