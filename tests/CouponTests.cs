@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using Xunit;
 using static GameData;
 
-/// <summary>Job 27: a coupon code goes to the coupon server (its stand-in, run in-process) and
+/// <summary>A coupon code goes to the coupon server (its stand-in, run in-process) and
 /// GameData applies the reply.</summary>
 public class CouponTests
 {

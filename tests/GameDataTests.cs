@@ -3,7 +3,7 @@ using System.Linq;
 using Xunit;
 using static GameData;
 
-/// <summary>GameData's own jobs (15–23, 26, 28, 29) run through the host, and the rules under them.</summary>
+/// <summary>GameData's own work run through the host, and the rules under it.</summary>
 public class GameDataTests
 {
     /// <summary>The last line a host command printed (its return value).</summary>
@@ -20,7 +20,6 @@ public class GameDataTests
 
     static int Today { get { return (DateTime.Today.Year - 2016) * 365 + DateTime.Today.DayOfYear; } }
 
-    // Job 15
     [Fact]
     public void StartUpBuildsTheTablesAndRestoresTheSavedChoices()
     {
@@ -37,7 +36,7 @@ public class GameDataTests
         Assert.Contains("level=99", Call(game, "getStageMode 99"));
     }
 
-    // Job 15: access days and the dungeon reset run once a day.
+    // Access days and the dungeon reset run once a day.
     [Theory]
     [InlineData(1, 4, 0, 10)]
     [InlineData(0, 3, 2, 1)]
@@ -64,7 +63,7 @@ public class GameDataTests
         Assert.Equal(life, again.User.getIntegerCount(INTEGER_ID.DUNGEON_LIFE));
     }
 
-    // Job 15 + 20: a claimed daily mission is replaced on a new day, an unclaimed one kept.
+    // A claimed daily mission is replaced on a new day, an unclaimed one kept.
     [Theory]
     [InlineData(true, 0)]
     [InlineData(false, 700)]
@@ -82,7 +81,6 @@ public class GameDataTests
         Assert.Equal(1000, mission.goalCount);
     }
 
-    // Job 16
     [Theory]
     [InlineData(CHAR_ID.CHAR_CHEERLEADER, "BestScore", 100, true)]
     [InlineData(CHAR_ID.CHAR_CHEERLEADER, "BestScore", 99, false)]
@@ -174,7 +172,6 @@ public class GameDataTests
         Assert.Equal("1", Call(game, "getPetMaxMedal"));
     }
 
-    // Job 17
     [Fact]
     public void SelectionChangesAreSavedAndShown()
     {
@@ -192,7 +189,7 @@ public class GameDataTests
         Assert.Contains("Player: boxer / boxer_idle", again.Run("GameData changeSelectCharacter CHAR_BOXER\nscreen"));
     }
 
-    // Job 18: titles count only in Korean; a reached title shows the unlocked effect.
+    // Titles count only in Korean; a reached title shows the unlocked effect.
     [Theory]
     [InlineData("ko_KR.UTF-8", 5000, true)]
     [InlineData("en_US.UTF-8", 0, false)]
@@ -222,7 +219,6 @@ public class GameDataTests
         Assert.Equal(progress, game.User.getCharTitleCondition(charID, key));
     }
 
-    // Job 19
     [Fact]
     public void TransformsSwitchThePlayerAndPetAnimations()
     {
@@ -248,7 +244,6 @@ public class GameDataTests
         Assert.Equal(active, Call(game, "_isActiveCharacterMission CHAR_BOXER"));
     }
 
-    // Job 20
     [Fact]
     public void DailyMissionsGoToOwnedCharactersAndReplaceTheOldOnes()
     {
@@ -291,7 +286,7 @@ public class GameDataTests
         Assert.Equal(answer, Call(new TestGame(), call));
     }
 
-    // Job 21: the event mission of the day counts only its own kind, until the day is cleared.
+    // The event mission of the day counts only its own kind, until the day is cleared.
     [Theory]
     [InlineData(0, EVENT_MISSION_TYPE.GOLDPIG, 3, 3, true)]
     [InlineData(0, EVENT_MISSION_TYPE.GOLDPIG, 2, 2, false)]
@@ -340,7 +335,6 @@ public class GameDataTests
         Assert.Equal("False", Call(game, "checkIsAllClearChuseokEvent"));
     }
 
-    // Job 22
     [Theory]
     [InlineData(DUNGEON_ID.SOILEDCITY, DayOfWeek.Tuesday)]
     [InlineData(DUNGEON_ID.SPACECITY, DayOfWeek.Wednesday)]
@@ -367,7 +361,6 @@ public class GameDataTests
         Assert.Equal("1", Call(game, "getMaxDungeonCompletion Sunday"));
     }
 
-    // Job 23
     [Theory]
     [InlineData(5, "level=5 charID=CHAR_VAMPIRE")]
     [InlineData(250, "level=100 charID=CHAR_GLADIATOR")]
@@ -393,7 +386,6 @@ public class GameDataTests
         Assert.Equal("1.4", Call(game, "getTeamModeHp 5"));
     }
 
-    // Job 26
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
@@ -407,7 +399,6 @@ public class GameDataTests
         Assert.Equal(sound ? "character/sound_littlebusinessman" : "", game.Data.soundName);
     }
 
-    // Job 28
     [Fact]
     public void FavouritesToggleUpToEight()
     {
@@ -421,7 +412,6 @@ public class GameDataTests
         Assert.Equal(8, game.Restart().User.favoriteList.Count);
     }
 
-    // Job 29
     [Fact]
     public void DayNumbersCountFrom2016()
     {

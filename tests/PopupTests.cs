@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11–14 (unlock popups, title effect, sound throttle) and 24–25 (after a run, shops).</summary>
+/// <summary>Unlock popups, title effect, sound throttle, after a run, shops.</summary>
 public class PopupTests
 {
     // The popups' open tween (0.3 s) sends completeOpenPopup on its 18th frame.

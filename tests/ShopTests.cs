@@ -3,7 +3,7 @@ using Xunit;
 using static GameData.CHAR_ID;
 
 /// <summary>
-/// The character shop screen (jobs 1–10 of JOBS.md), driven through the host's commands on the
+/// The character shop screen, driven through the host's commands on the
 /// host's scene.
 /// </summary>
 public class ShopTests
@@ -24,7 +24,6 @@ public class ShopTests
             Assert.Contains(line, screen);
     }
 
-    // Job 1
     [Fact]
     public void OpensOnTheSelectedCharacterWithItsBalances()
     {
@@ -68,7 +67,6 @@ public class ShopTests
         Assert.DoesNotContain("titleLabel", game.Run("CharacterShop onSelectSkinIcon2\nscreen"));
     }
 
-    // Job 2
     [Fact]
     public void BrowsingRestoresEachCharactersOwnSkin()
     {
@@ -98,7 +96,6 @@ public class ShopTests
         Assert.Contains(shown, game.Screen());
     }
 
-    // Job 3
     [Theory]
     [InlineData(CHAR_CHEERLEADER, "select: [ui_button_select_lock]", "shopDownConditionText: [ui_shop_down_best]", "shopDownConditionLabel: \"100\"", "shopDownConditionGaugeLabel: \"40/100\"", "fill 0.40")]
     [InlineData(CHAR_KUNGFU, "select: [ui_button_coin_buy]", "CoinBuyLabel: \"3500\"", "shopDownConditionText: [ui_shop_down_day]", "shopDownConditionGaugeLabel: \"3/7\"")]
@@ -115,7 +112,6 @@ public class ShopTests
         Assert.DoesNotContain("favoriteButton", screen);
     }
 
-    // Job 4
     [Fact]
     public void BuysALockedCharacterWithCoins()
     {
@@ -158,7 +154,6 @@ public class ShopTests
         Assert.DoesNotContain("shopBuyPanel", screen);
     }
 
-    // Job 5
     [Fact]
     public void BuysAGemCharacter()
     {
@@ -201,7 +196,6 @@ public class ShopTests
         Assert.DoesNotContain("shopBuyGemPanel", screen);
     }
 
-    // Job 6
     [Fact]
     public void SkinIconsShowActiveSkinsAndOfferLockedOnes()
     {
@@ -224,7 +218,6 @@ public class ShopTests
         AssertShows(game.Run("CharacterShop onSelectSkinIcon3\nscreen"), "select: [ui_button_select]", "Player: wushusword / wushusword_idle");
     }
 
-    // Job 7
     [Fact]
     public void ConfirmSavesCharacterAndSkinAndClosesTheShop()
     {
@@ -243,7 +236,6 @@ public class ShopTests
         AssertShows(game.Restart().Screen(), "characterNameLabel: \"littlebusinessman\"", "skinIcon4: [ui_shop_skin_icon_on]");
     }
 
-    // Job 8
     [Fact]
     public void FavouriteTogglesWithANotice()
     {
@@ -268,7 +260,6 @@ public class ShopTests
         Assert.DoesNotContain(CHAR_SALESMAN, game.User.favoriteList);
     }
 
-    // Job 9
     static void OwnRandom(UserData user)
     {
         user.charDictionary[CHAR_RANDOM] = true;
@@ -330,7 +321,6 @@ public class ShopTests
         Assert.Equal(new[] { CHAR_SALESMAN, CHAR_CHEERLEADER }, game.Restart().User.randomCharacterList);
     }
 
-    // Job 10
     [Theory]
     [InlineData("en_US.UTF-8", false)]
     [InlineData("ko_KR.UTF-8", true)]
