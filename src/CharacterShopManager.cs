@@ -495,9 +495,7 @@ public class CharacterShopManager : MonoBehaviour
 			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.SELECTED_CHARACTER, System.Convert.ToInt32(Singleton<UserData>.Instance.selectedCharID).ToString());
 			Singleton<SaveData>.Instance.updateSaveData();
 			
-			GameData.CHAR_ID popCharId = Singleton<GameData>.Instance.SelectCharacter;
-			
-			Singleton<GameData>.Instance.playCharacterSound(popCharId, _selectedSkinIndex, false);
+			Singleton<GameData>.Instance.playCharacterSound(Singleton<GameData>.Instance.SelectCharacter, _selectedSkinIndex, false);
 			
 			// Drop objects depend on the chosen character, so the stage refreshes them before the
 			// shop is destroyed.
@@ -818,8 +816,7 @@ public class CharacterShopManager : MonoBehaviour
 				shopBestMedal.enabled = true;
 
 				GameData.MEDAL_TYPE popMedalType = GameLevelData.getInstance().getMedalType(charBestHeight);
-				string popIconName = Singleton<GameData>.Instance.getMedalIconName(popMedalType);
-				shopBestMedal.spriteName = popIconName;
+				shopBestMedal.spriteName = Singleton<GameData>.Instance.getMedalIconName(popMedalType);
 			}
 		}
 		else
@@ -1041,10 +1038,10 @@ public class CharacterShopManager : MonoBehaviour
 				}
 			}
 			
-			int poolCount	= activeSkinList.Count;
+			int activeSkinCount	= activeSkinList.Count;
 			// With one active skin or none, the skin strip stays hidden and the preview is forced
 			// to skin 0.
-			if (poolCount > 1)
+			if (activeSkinCount > 1)
 			{
 				shopDownSkinPanel.SetActive(true);
 
@@ -1061,7 +1058,7 @@ public class CharacterShopManager : MonoBehaviour
 					if (selectInfo.skinList[i].isActive == false)
 						continue;
 					SkinIconList[i].iconBg.SetActive(true);
-					SkinIconList[i].iconBg.transform.localPosition = new Vector3((float)(slot++ * 150 - (poolCount-1f) * 0.5 * 150), -390f, 0f);
+					SkinIconList[i].iconBg.transform.localPosition = new Vector3((float)(slot++ * 150 - (activeSkinCount-1f) * 0.5 * 150), -390f, 0f);
 
 					// IsUnlockedSkin 체크
 					bool isUnlockedSkin		= false;
@@ -1168,8 +1165,7 @@ public class CharacterShopManager : MonoBehaviour
 					shopDownRandomReward.enabled = false;
 					shopDownRandomButtonMax.SetActive(true);
 					
-					int randomPoolCount = Singleton<UserData>.Instance.randomCharacterList.Count;
-					maxCount = Singleton<GameData>.Instance.getRandomTotal(randomPoolCount - 1);
+					maxCount = Singleton<GameData>.Instance.getRandomTotal(Singleton<UserData>.Instance.randomCharacterList.Count - 1);
 					nowCount = maxCount;
 				}
 				else
@@ -1178,8 +1174,7 @@ public class CharacterShopManager : MonoBehaviour
 					// and both values are saved right away, so the same target survives a restart.
 					if(Singleton<UserData>.Instance.randomNextCharacter.HasValue == false)
 					{
-						GameData.CHAR_ID popRandomNextCharacter = Singleton<GameData>.Instance.getRandomNextCharacter();
-						Singleton<UserData>.Instance.randomNextCharacter = popRandomNextCharacter;
+						Singleton<UserData>.Instance.randomNextCharacter = Singleton<GameData>.Instance.getRandomNextCharacter();
 						Singleton<UserData>.Instance.randomTotalCount = 0;
 						Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.RANDOM_NEXT_CHARACTER, Singleton<UserData>.Instance.randomNextCharacter.ToString());
 						Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.RANDOM_TOTAL_COUNT, Singleton<UserData>.Instance.randomTotalCount.ToString());
@@ -1189,8 +1184,7 @@ public class CharacterShopManager : MonoBehaviour
 					shopDownRandomButtonOff.SetActive(true);
 					shopDownRandomButton.SetActive(false);
 					
-					int randomPoolCount = Singleton<UserData>.Instance.randomCharacterList.Count;
-					maxCount = Singleton<GameData>.Instance.getRandomTotal(randomPoolCount);
+					maxCount = Singleton<GameData>.Instance.getRandomTotal(Singleton<UserData>.Instance.randomCharacterList.Count);
 					shopDownRandomReward.spriteName = Singleton<GameData>.Instance.CharacterPath[Singleton<UserData>.Instance.randomNextCharacter.Value].aniName.iconName;
 					shopDownRandomTotalLabel.text = maxCount.ToString();
 					
@@ -1407,90 +1401,88 @@ public class CharacterShopManager : MonoBehaviour
 			// unlockType에 따른 개수 표기
 			if(selectInfo.unlockType == GameData.UNLOCK_TYPE.BEST)
 			{
-				// The naming is crossed here: haveCount is the player's progress and nowCount is
-				// the goal, passed as now and max respectively.
 				int haveCount = Singleton<UserData>.Instance.BestScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].BestCount;				
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].BestCount;				
 				
-				_setShopDownCondition("ui_shop_down_best", Singleton<GameData>.Instance.CharacterPath[charID].BestCount, -50f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_best", Singleton<GameData>.Instance.CharacterPath[charID].BestCount, -50f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.HARD)
 			{
 				int haveCount = Singleton<UserData>.Instance.HardScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 
-				_setShopDownCondition("ui_shop_down_hard", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, -50f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_hard", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, -50f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.BATTLE)
 			{
 				int haveCount = Singleton<UserData>.Instance.BattleScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 				
-				_setShopDownCondition("ui_shop_down_battle", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_battle", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.TORCH)
 			{
 				int haveCount = Singleton<UserData>.Instance.TorchScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 				
-				_setShopDownCondition("ui_shop_down_torch", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_torch", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.TEAM)
 			{
 				int haveCount = Singleton<UserData>.Instance.TeamScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
 				
-				_setShopDownCondition("ui_shop_down_team", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_team", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.DUNGEON)
 			{
 				int haveCount = Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_COMPLETION);
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
 				
-				_setShopDownCondition("ui_shop_down_dungeon", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 165f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_dungeon", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 165f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.ZOMBIE)
 			{
 				int haveCount = Singleton<UserData>.Instance.ZombieScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 
-				_setShopDownCondition("ui_shop_down_zombie", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 100f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_zombie", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 100f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.BONUS_PLAY)
 			{
 				int haveCount = Singleton<UserData>.Instance.getStatus(GameData.STATUS_ID.BONUS_PLAY);
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 
-				_setShopDownCondition("ui_shop_down_bonus", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_bonus", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 85f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.PET_TOTAL)
 			{
 				int haveCount = Singleton<UserData>.Instance.getStatus(GameData.STATUS_ID.PET_TOTAL);
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
 
-				_setShopDownCondition("ui_shop_down_pet", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, -60f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_pet", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, -60f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.STAGE_STAR)
 			{
 				int haveCount = Singleton<GameData>.Instance.getStageModeStar();
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 
 				// Stage stars show only the gauge, so -1 hides the number label.
-				_setShopDownCondition("ui_shop_down_stage", -1, -60f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_stage", -1, -60f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.PVP)
 			{
 				int haveCount = GPGSManager.getInstance().playerInfo.winCount;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;	
 
-				_setShopDownCondition("ui_shop_down_pvp", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 18f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_pvp", Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount, 18f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.TOTAL)
 			{
 				int haveCount = Singleton<UserData>.Instance.TotalScore;
-				int nowCount = Singleton<GameData>.Instance.CharacterPath[charID].TotalCount;	
+				int conditionCount = Singleton<GameData>.Instance.CharacterPath[charID].TotalCount;	
 				
-				_setShopDownCondition("ui_shop_down", Singleton<GameData>.Instance.CharacterPath[charID].TotalCount, -20f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down", Singleton<GameData>.Instance.CharacterPath[charID].TotalCount, -20f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.USD_1)
 			{
@@ -1504,7 +1496,7 @@ public class CharacterShopManager : MonoBehaviour
 				// required evolution value plus one, so it can be compared against getPetLevel.
 				int count = 1;
 				int haveCount = 0;
-				int nowCount = 0;
+				int conditionCount = 0;
 				Dictionary<GameData.PET_ID, int> petCondition = Singleton<GameData>.Instance.CharacterPath[charID].getPetCondition();
 				foreach(KeyValuePair<GameData.PET_ID, int> pair in petCondition)
 				{					
@@ -1515,34 +1507,34 @@ public class CharacterShopManager : MonoBehaviour
 					GameObject.Find(popIconId).GetComponent<UISprite>().spriteName = popIconName;
 
 					haveCount = Singleton<UserData>.Instance.getPetLevel(pair.Key);
-					nowCount = pair.Value + 1;
+					conditionCount = pair.Value + 1;
 
 					count++;
 				}				
 
-				_setShopDownCondition("ui_shop_down_pet", -1, -60f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_pet", -1, -60f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.WEEK)
 			{
 				// Fixed goals: 3 for WEEK and 7 for DAY. They do not come from ConditionCount.
-				int nowCount = 3;
+				int conditionCount = 3;
 				int haveCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN];
 				
-				_setShopDownCondition("ui_shop_down_saturday", nowCount, 50f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_saturday", conditionCount, 50f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.DAY)
 			{
-				int nowCount = 7;
+				int conditionCount = 7;
 				int haveCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU];
 				
-				_setShopDownCondition("ui_shop_down_day", nowCount, -70f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_day", conditionCount, -70f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.GAMEOVER)
 			{
 				int haveCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_SPECIAL];
-				int nowCount = selectInfo.ConditionCount;
+				int conditionCount = selectInfo.ConditionCount;
 
-				_setShopDownCondition("ui_shop_down_gameover", nowCount, 65f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_gameover", conditionCount, 65f, haveCount, conditionCount);
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.CHAR_TITLE)
 			{
@@ -1593,16 +1585,16 @@ public class CharacterShopManager : MonoBehaviour
 						break;
 				}
 
-				int nowCount = selectInfo.ConditionCount;
+				int conditionCount = selectInfo.ConditionCount;
 				int haveCount = Singleton<GameData>.Instance.getCharacterBestMedalCount(popMedalType);
 
-				_setShopDownCondition("ui_shop_down_characterbest", nowCount, 225f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_characterbest", conditionCount, 225f, haveCount, conditionCount);
 				shopMedal.SetActive(true);
 				shopMedal.GetComponent<UISprite>().spriteName = popMedalSprite;
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.MAP)
 			{				
-				int nowCount = selectInfo.ConditionCount;
+				int conditionCount = selectInfo.ConditionCount;
 
 				shopMapCondition.SetActive(true);
 				int haveCount = 0;
@@ -1684,7 +1676,7 @@ public class CharacterShopManager : MonoBehaviour
 					}
 				}
 				
-				_setShopDownCondition("ui_shop_down_characterbest", nowCount, -60f, haveCount, nowCount);
+				_setShopDownCondition("ui_shop_down_characterbest", conditionCount, -60f, haveCount, conditionCount);
 				// The text sprite is hidden for MAP because shopMapCondition shows the map art in
 				// its place.
 				shopDownConditionText.SetActive(false);
@@ -1709,11 +1701,11 @@ public class CharacterShopManager : MonoBehaviour
 					conditionMsStr = "0" + conditionMsStr;
 				
 				
-				string SsStr = string.Empty;
+				string haveTimeStr = string.Empty;
 				// A TimeScore of 0 means no recorded time, so a dash placeholder is shown.
 				if(Singleton<UserData>.Instance.TimeScore == 0)
 				{
-					SsStr = "-:--.--";	
+					haveTimeStr = "-:--.--";	
 				}
 				else
 				{
@@ -1721,10 +1713,10 @@ public class CharacterShopManager : MonoBehaviour
 					int haveSs = (Singleton<UserData>.Instance.TimeScore/100) % 60;
 					int haveMm = (Singleton<UserData>.Instance.TimeScore/100) / 60;				
 					
-					SsStr = haveMm.ToString() + ":" + haveSs.ToString("00") + "." + haveMs.ToString("00");				
+					haveTimeStr = haveMm.ToString() + ":" + haveSs.ToString("00") + "." + haveMs.ToString("00");				
 				}
-				string MsStr = conditionMm.ToString() + ":" + conditionSsStr + "." + conditionMsStr;				
-				charShopUnlockTimeLabel.text = SsStr + "/" + MsStr;
+				string conditionTimeStr = conditionMm.ToString() + ":" + conditionSsStr + "." + conditionMsStr;				
+				charShopUnlockTimeLabel.text = haveTimeStr + "/" + conditionTimeStr;
 			}
 			else if(selectInfo.unlockType == GameData.UNLOCK_TYPE.WAVE)
 			{
@@ -1802,14 +1794,12 @@ public class CharacterShopManager : MonoBehaviour
 		// finished state is shown.
 		if(poolCount < haveCount)
 		{
-			GameData.CHAR_ID popRandomNextCharacter = Singleton<GameData>.Instance.getRandomNextCharacter();
-			Singleton<UserData>.Instance.randomNextCharacter = popRandomNextCharacter;
+			Singleton<UserData>.Instance.randomNextCharacter = Singleton<GameData>.Instance.getRandomNextCharacter();
 			
 			shopDownRandomButton.SetActive(false);
 			shopDownRandomButtonOff.SetActive(true);
 			
-			int newPoolCount = Singleton<UserData>.Instance.randomCharacterList.Count;
-			int newMaxCount = Singleton<GameData>.Instance.getRandomTotal(newPoolCount);
+			int newMaxCount = Singleton<GameData>.Instance.getRandomTotal(Singleton<UserData>.Instance.randomCharacterList.Count);
 			shopDownRandomReward.spriteName = Singleton<GameData>.Instance.CharacterPath[Singleton<UserData>.Instance.randomNextCharacter.Value].aniName.iconName;
 			shopDownRandomTotalLabel.text = newMaxCount.ToString();
 			
@@ -2061,8 +2051,8 @@ public class CharacterShopManager : MonoBehaviour
 	{
 		if(ticketID != null)
 		{
-			int fieldTicketCount = Singleton<UserData>.Instance.getTicketCount(ticketID.Value);
-			if(fieldTicketCount > 0)
+			int haveTicketCount = Singleton<UserData>.Instance.getTicketCount(ticketID.Value);
+			if(haveTicketCount > 0)
 			{
 				// A ticket only unlocks a skin. With skin 0 selected, the ticket would still be
 				// spent without unlocking anything.
@@ -2071,11 +2061,10 @@ public class CharacterShopManager : MonoBehaviour
 					Singleton<UserData>.Instance.updateSkinUnlock(charID, _selectedSkinIndex);
 				}
 				
-				Singleton<UserData>.Instance.setTicketCount(ticketID.Value, fieldTicketCount - 1);
+				Singleton<UserData>.Instance.setTicketCount(ticketID.Value, haveTicketCount - 1);
 
 				AnalyticsEventManager.getInstance().sendAnalyticsFirstBuy(GameData.ANALYTICS_FIRST_BUY.skin);
-				string popSkinName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[_selectedSkinIndex].aniName.name;
-				AnalyticsEventManager.getInstance().sendAnalyticsBuySkin(popSkinName);
+				AnalyticsEventManager.getInstance().sendAnalyticsBuySkin(Singleton<GameData>.Instance.CharacterPath[charID].skinList[_selectedSkinIndex].aniName.name);
 				AndroidPluginManager.GetInstance().AndroidIGAWorksFirstTimeEvent("buy_character");
 				
 				GameObject obj = GameObject.Instantiate(Singleton<GameData>.Instance.spriteMgr.getPrefab("unlockAnimationPopupPrefab")) as GameObject;
@@ -2130,8 +2119,7 @@ public class CharacterShopManager : MonoBehaviour
 			{
 				Singleton<UserData>.Instance.updateSkinUnlock(charID, _selectedSkinIndex);
 
-				string popSkinName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[_selectedSkinIndex].aniName.name;
-				AnalyticsEventManager.getInstance().sendAnalyticsBuySkin(popSkinName);
+				AnalyticsEventManager.getInstance().sendAnalyticsBuySkin(Singleton<GameData>.Instance.CharacterPath[charID].skinList[_selectedSkinIndex].aniName.name);
 				AnalyticsEventManager.getInstance().sendAnalyticsFirstBuy(GameData.ANALYTICS_FIRST_BUY.skin);
 				AndroidPluginManager.GetInstance().AndroidIGAWorksFirstTimeEvent("buy_skin");
 			}
@@ -2226,12 +2214,11 @@ public class CharacterShopManager : MonoBehaviour
 			{
 			   	selectRelayLevel--;
 			}
-			GameData.RelayCharacterInfo infoAni = Singleton<GameData>.Instance.getRelayCharacterInfo(selectRelayLevel);
-			GameData.CHAR_ID selectCharID = infoAni.charID;
-			int selectSkinIndex = infoAni.skinIndex;
+			GameData.RelayCharacterInfo relayInfo = Singleton<GameData>.Instance.getRelayCharacterInfo(selectRelayLevel);
+			GameData.CHAR_ID selectCharID = relayInfo.charID;
+			int selectSkinIndex = relayInfo.skinIndex;
 
-			string iconName = Singleton<GameData>.Instance.CharacterPath[selectCharID].skinList[selectSkinIndex].aniName.iconName;
-			CharShopRelayLevelIcon.spriteName = iconName;
+			CharShopRelayLevelIcon.spriteName = Singleton<GameData>.Instance.CharacterPath[selectCharID].skinList[selectSkinIndex].aniName.iconName;
 
 			topBg.GetComponent<UISprite>().spriteName = "ui_shop_top_relay";
 			_updateRelayModeScore(bestLabel, totalLabel);
