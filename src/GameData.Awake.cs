@@ -64,9 +64,9 @@ public partial class GameData : Singleton < GameData >
 		g_UIScene = GameData.UI_SCENE.UI_START;
 
 		g_bChangeUI = true;
-		g_bFiled = false;
+		g_bFailed = false;
 
-		g_fGuage = 0.5f;
+		g_fGauge = 0.5f;
 		g_bGamePlay = false;
 		// from UserData
 		g_bVibration = Singleton<UserData>.Instance.bVibration;

@@ -1496,7 +1496,7 @@ public partial class GameData : Singleton<GameData> {
             get {
                 // 랜덤 캐릭터일 경우 추가 획득한 수 이미지 리턴
                 if (_charID == CHAR_ID.CHAR_RANDOM) {
-                    string iconName = string.Empty;
+                    string idleName = string.Empty;
                     
                     // The checks run from the highest threshold down, and that order matters.
                     // Checked lowest first, ">= 10" would catch every count. For example, 75
@@ -1504,49 +1504,49 @@ public partial class GameData : Singleton<GameData> {
                     // ignores any value given to the setter.
                     int randomCount = Singleton<UserData>.Instance.randomCharacterList.Count;
                     if (randomCount >= 200) {                        
-                        iconName = "random4_idle";
+                        idleName = "random4_idle";
                     }
                     else if (randomCount >= 100) {                        
-                        iconName = "random3_idle";
+                        idleName = "random3_idle";
                     }
                     else if (randomCount >= 50) {                        
-                        iconName = "random2_idle";
+                        idleName = "random2_idle";
                     }
                     else if (randomCount >= 10) {                        
-                        iconName = "random1_idle";
+                        idleName = "random1_idle";
                     }
                     else {
-                        iconName = "random_idle";
+                        idleName = "random_idle";
                     }                                        
 
-                    return iconName;
+                    return idleName;
                 }
                 if (_charID == CHAR_ID.CHAR_GROOM) {
-                    string iconName = string.Empty;
+                    string idleName = string.Empty;
 
                     // Groom and bride each switch to a couple pose once the other one is unlocked.
                     // The unlock state is read on every get, so the result changes as soon as the
                     // partner unlocks. For these two IDs the setter's value is never returned.
                     if (Singleton<GameData>.Instance.getIsUnlockCharacter(CHAR_ID.CHAR_BRIDE)) {
-                        iconName = "groom_couple_idle";
+                        idleName = "groom_couple_idle";
                     }
                     else {
-                        iconName = "groom_single_idle";
+                        idleName = "groom_single_idle";
                     }
 
-                    return iconName;
+                    return idleName;
                 }
                 if (_charID == CHAR_ID.CHAR_BRIDE) {
-                    string iconName = string.Empty;
+                    string idleName = string.Empty;
 
                     if (Singleton<GameData>.Instance.getIsUnlockCharacter(CHAR_ID.CHAR_GROOM)) {
-                        iconName = "bride_couple_idle";
+                        idleName = "bride_couple_idle";
                     }
                     else {
-                        iconName = "bride_single_idle";
+                        idleName = "bride_single_idle";
                     }
 
-                    return iconName;
+                    return idleName;
                 }                
 
                 return _aniIdle;

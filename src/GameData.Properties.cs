@@ -216,8 +216,8 @@ public partial class GameData : Singleton<GameData>
 
     public bool isShowAdColonyRechallenge
     {
-        get { return _isShowAdColonyRechallange; }
-        set { _isShowAdColonyRechallange = value; }
+        get { return _isShowAdColonyRechallenge; }
+        set { _isShowAdColonyRechallenge = value; }
     }
 
     public BuffInfo buffCoin

@@ -18,7 +18,7 @@ public partial class GameData : Singleton<GameData> {
 
     // Skin index 3 of the nurse takes the sixth atlas before any range test, so this check must
     // stay ahead of the range branches below.
-    if (charID == CHAR_ID.CHAR_NURSE && ((int)Singleton<GameData>.Instance.CharacterPath[charID].selectedSkinIndex == 3)) {
+    if (charID == CHAR_ID.CHAR_NURSE && (Singleton<GameData>.Instance.CharacterPath[charID].selectedSkinIndex == 3)) {
       atlasType = GameData.BUTTON_ATLAS.SIXTH;
     }
     else if (charID >= GameData.CHAR_ID.CHAR_ASTAROTH) {
@@ -403,15 +403,15 @@ public partial class GameData : Singleton<GameData> {
     // the last weekly character to be unlocked.
     if (Singleton<UserData>.Instance.weeklyMissionUpdateDate != 0) {
       DayOfWeek nowDayOfWeek = DateTime.Today.DayOfWeek;
-      int nowDayOfWeekInt = this.getNowWeeklyMissionDay();
+      int nowWeeklyMissionDay = this.getNowWeeklyMissionDay();
 
       if ((nowDayOfWeek == DayOfWeek.Friday)) {
-        if (isCompleteWeeklyMission && (Singleton<UserData>.Instance.weeklyMissionUpdateDate != nowDayOfWeekInt)) {
+        if (isCompleteWeeklyMission && (Singleton<UserData>.Instance.weeklyMissionUpdateDate != nowWeeklyMissionDay)) {
           isUpdate = true;
         }
       }
       else {
-        if (isCompleteWeeklyMission && (nowDayOfWeekInt - Singleton<UserData>.Instance.weeklyMissionUpdateDate >= 7)) {
+        if (isCompleteWeeklyMission && (nowWeeklyMissionDay - Singleton<UserData>.Instance.weeklyMissionUpdateDate >= 7)) {
           isUpdate = true;
         }
       }
@@ -453,14 +453,14 @@ public partial class GameData : Singleton<GameData> {
     // A player with one character gets a single total mission of 1000 on CHAR_SALESMAN. Otherwise
     // two missions of 1500 each go to two different random characters.
     if (haveCharacterAmount == 1) {
-      int randomCount = 1000;
+      int goalCount = 1000;
       CHAR_ID charID = CHAR_ID.CHAR_SALESMAN;
       int playCount = 0;
-      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, charID, playCount, 0, randomCount);
+      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, charID, playCount, 0, goalCount);
     }
     else {
       int randomIndex = 0;
-      int randomCount = 1500;
+      int goalCount = 1500;
 
       List<CHAR_ID> idList = new List<CHAR_ID>();
       foreach (KeyValuePair<CHAR_ID, bool> entry in Singleton<UserData>.Instance.charDictionary) {
@@ -472,20 +472,20 @@ public partial class GameData : Singleton<GameData> {
       randomIndex = UnityEngine.Random.Range(0, idList.Count);
       CHAR_ID firstCharID = idList[randomIndex];
       int playCount = 0;
-      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, firstCharID, playCount, 0, randomCount);
+      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, firstCharID, playCount, 0, goalCount);
 
       // 조건 선택됐으면 삭제하고 
       idList.Remove(firstCharID);
 
       // 랜덤으로 뽑는다
-      randomCount = 1500;
+      goalCount = 1500;
       // After the removal, idList must still hold at least one entry, so two visible characters
       // with a true flag are needed. Otherwise idList[0] throws.
       randomIndex = UnityEngine.Random.Range(0, idList.Count);
       CHAR_ID secondCharID = idList[randomIndex];
       playCount = 0;
       Singleton<UserData>.Instance.missionDailyCompleteDate = nowDay;
-      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, secondCharID, playCount, 0, randomCount);
+      Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, secondCharID, playCount, 0, goalCount);
     }
 
     // The completion date is saved as nowDay in both branches. The in-memory
@@ -516,8 +516,7 @@ public partial class GameData : Singleton<GameData> {
   public AudioClip getAudioClip(string soundFileName) {
     // Loads from a Sound folder under Resources. A missing or non-audio asset yields null, and
     // callers must handle it.
-    AudioClip bgSound = (Resources.Load("Sound/" + soundFileName, typeof(AudioClip))) as AudioClip;
-    return bgSound;
+    return (Resources.Load("Sound/" + soundFileName, typeof(AudioClip))) as AudioClip;
   }
 
 
@@ -532,8 +531,7 @@ public partial class GameData : Singleton<GameData> {
 
     foreach (KeyValuePair<CHAR_ID, int> entry in Singleton<UserData>.Instance.charBestDictionary) {
       if (!Singleton<GameData>.Instance.getIsInvisibleCharacter(entry.Key)) {
-        int roomLevel = entry.Value;
-        MEDAL_TYPE tempMedalType = GameLevelData.getInstance().getMedalType(roomLevel);
+        MEDAL_TYPE tempMedalType = GameLevelData.getInstance().getMedalType(entry.Value);
         // This counts characters whose medal for their best level is at or below medalType in
         // MEDAL_TYPE order, so the result depends on that enum's ordering. Invisible characters
         // are left out.

@@ -35,9 +35,9 @@ public partial class GameData : Singleton<GameData>
 
 		foreach (KeyValuePair<string, CharacterTitleConditionInfo> titleConditionInfo in targetDic)
 		{
-			CHARACTER_TITLE_CONDITION_TYPE conditioType = titleConditionInfo.Value.conditionType;
+			CHARACTER_TITLE_CONDITION_TYPE conditionType = titleConditionInfo.Value.conditionType;
 
-			if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MODE_BEST)
+			if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MODE_BEST)
 			{
 				// condition1 is read as a different id per condition type: mode, pet, map, item
 				// kind or dungeon. condition2 is the threshold or dungeon level, and condition3 is
@@ -91,7 +91,7 @@ public partial class GameData : Singleton<GameData>
 
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MODE_TOTAL)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MODE_TOTAL)
 			{
 				MODE_ID modeID = (MODE_ID) titleConditionInfo.Value.condition1;
 
@@ -101,7 +101,7 @@ public partial class GameData : Singleton<GameData>
 				}
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MODE_SCORE)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MODE_SCORE)
 			{
 				MODE_ID modeID = (MODE_ID) titleConditionInfo.Value.condition1;
 
@@ -118,7 +118,7 @@ public partial class GameData : Singleton<GameData>
 					}
 				}
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.PET_SCORE)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.PET_SCORE)
 			{
 				PET_ID petID = (PET_ID) titleConditionInfo.Value.condition1;
 
@@ -140,7 +140,7 @@ public partial class GameData : Singleton<GameData>
 
 
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MAP_SCORE)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MAP_SCORE)
 			{
 				MAP_ID mapID = (MAP_ID) titleConditionInfo.Value.condition1;
 
@@ -157,7 +157,7 @@ public partial class GameData : Singleton<GameData>
 
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.PET_BEST)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.PET_BEST)
 			{
 				PET_ID petID = (PET_ID) titleConditionInfo.Value.condition1;
 
@@ -178,7 +178,7 @@ public partial class GameData : Singleton<GameData>
 
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.PET_TOTAL)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.PET_TOTAL)
 			{
 				PET_ID petID = (PET_ID) titleConditionInfo.Value.condition1;
 
@@ -190,7 +190,7 @@ public partial class GameData : Singleton<GameData>
 					}
 				}
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MAP_BEST)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MAP_BEST)
 			{
 				MAP_ID mapID = (MAP_ID)titleConditionInfo.Value.condition1;
 
@@ -208,7 +208,7 @@ public partial class GameData : Singleton<GameData>
 				}
 
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.MAP_TOTAL)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.MAP_TOTAL)
 			{
 				MAP_ID mapID = (MAP_ID)titleConditionInfo.Value.condition1;
 
@@ -218,13 +218,13 @@ public partial class GameData : Singleton<GameData>
 				}
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.TOTAL)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.TOTAL)
 			{
 				// TOTAL accumulates the raw score of every run regardless of mode, map or pet.
 				Singleton<UserData>.Instance.addCharTitleCondition(playCharID, titleConditionInfo.Key, gameScore.score);
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.PVP_WIN)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.PVP_WIN)
 			{
 				if (gameScore.isWinPvp)
 				{
@@ -234,7 +234,7 @@ public partial class GameData : Singleton<GameData>
 					gameScore.isWinPvp = false;
 				}
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.ITEM)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.ITEM)
 			{
 				CHARACTER_TITLE_CONDITION_ITEM itemAction = (CHARACTER_TITLE_CONDITION_ITEM) titleConditionInfo.Value.condition1;
 				if (itemAction == CHARACTER_TITLE_CONDITION_ITEM.GOLDPIG)
@@ -253,7 +253,7 @@ public partial class GameData : Singleton<GameData>
 				}
 
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.BONUS)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.BONUS)
 			{
 				if (gameScore.isBonusPlay)
 				{
@@ -261,12 +261,11 @@ public partial class GameData : Singleton<GameData>
 				}
 			}
 
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.ELEVATOR)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.ELEVATOR)
 			{
-				int elevatorCount = gameScore.elevator;
-				Singleton<UserData>.Instance.addCharTitleCondition(playCharID, titleConditionInfo.Key, elevatorCount);
+				Singleton<UserData>.Instance.addCharTitleCondition(playCharID, titleConditionInfo.Key, gameScore.elevator);
 			}
-			else if (conditioType == CHARACTER_TITLE_CONDITION_TYPE.DUNGEON)
+			else if (conditionType == CHARACTER_TITLE_CONDITION_TYPE.DUNGEON)
 			{
 				// Dungeon titles count only in the three dungeon modes and only on success, with
 				// both dungeon id and level matching.

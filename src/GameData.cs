@@ -27,14 +27,14 @@ public partial class GameData : Singleton<GameData>
     public readonly PROMOTION_PROJECT promotionProject;
 
     /// <summary>
-    /// Equals the length of abillityList. Raising one without extending the other lets a level
+    /// Equals the length of abilityList. Raising one without extending the other lets a level
     /// index run past the last multiplier.
     /// </summary>
     public readonly int MAX_HARDMODE_UPGRADE = 16;    
     public readonly int MAX_ATTEND_SET = 13;
 
     /// <summary>
-    /// Holds 25 prices, more than the 16 entries of abillityList, so only indices 0 to 15 line up
+    /// Holds 25 prices, more than the 16 entries of abilityList, so only indices 0 to 15 line up
     /// with a multiplier; index 15 costs 15500. Steps are 500 up to 3000, then 1000 up to 8000,
     /// then 1500 up to 15500, a single 500 to 16000, then 2000 up to 24000 and 3000 up to 36000.
     /// </summary>
@@ -46,7 +46,7 @@ public partial class GameData : Singleton<GameData>
     /// example, index 5 reads 2.0. It has 16 entries, matching MAX_HARDMODE_UPGRADE, so any index
     /// of 16 or more throws IndexOutOfRangeException.
     /// </summary>
-    public readonly float[] abillityList = {1.0f, 1.2f, 1.4f, 1.6f, 1.8f, 2.0f, 2.2f, 2.4f, 2.6f, 2.8f, 3.0f, 3.2f, 3.4f, 3.6f, 3.8f, 4.0f};
+    public readonly float[] abilityList = {1.0f, 1.2f, 1.4f, 1.6f, 1.8f, 2.0f, 2.2f, 2.4f, 2.6f, 2.8f, 3.0f, 3.2f, 3.4f, 3.6f, 3.8f, 4.0f};
 
     public readonly int MODE_HARD_UNLOCK_COUNT = 400;
 
@@ -319,10 +319,10 @@ public partial class GameData : Singleton<GameData>
     private bool g_bSound;
     private bool g_bPause;
     private bool g_bSwap;
-    private bool g_bFiled;
+    private bool g_bFailed;
     private bool g_bMiss;
     private bool g_bGamePlay;
-    private float g_fGuage;
+    private float g_fGauge;
     private int g_StaircaseCount;
     private int g_TimeModeCount;
     private int g_RelayModeCount;
@@ -339,7 +339,7 @@ public partial class GameData : Singleton<GameData>
     private float g_VoltDefaultTime;
     private float g_VoltMaxTime;
     private float g_VoltNowTime;
-    private int g_VoltWaningCount;
+    private int g_VoltWarningCount;
     private int g_VoltNextStairs;
     private bool g_IsOnVoltWarning;
     private bool g_IsPlayVoltAnimation;
@@ -354,7 +354,7 @@ public partial class GameData : Singleton<GameData>
     private GameMgr _gameManager;
     private UISpriteMgr _spriteMgr;
     private GameObject g_UIMgr;
-    private GameObject g_AdMop;
+    private GameObject g_AdMob;
     private int g_nBestScore;
     private int g_nScore;
     private int g_nGameCount;
@@ -539,8 +539,8 @@ public partial class GameData : Singleton<GameData>
 
     public bool Failed
     {
-        get { return g_bFiled; }
-        set { g_bFiled = value; }
+        get { return g_bFailed; }
+        set { g_bFailed = value; }
     }
 
     public bool isMiss
@@ -549,10 +549,10 @@ public partial class GameData : Singleton<GameData>
         set { g_bMiss = value; }
     }
 
-    public float Guage
+    public float Gauge
     {
-        get { return g_fGuage; }
-        set { g_fGuage = value; }
+        get { return g_fGauge; }
+        set { g_fGauge = value; }
     }
 
     public bool GamePlay
@@ -659,8 +659,8 @@ public partial class GameData : Singleton<GameData>
     
     public int voltWarningCount
     {
-        get { return g_VoltWaningCount; }
-        set { g_VoltWaningCount = value; }
+        get { return g_VoltWarningCount; }
+        set { g_VoltWarningCount = value; }
     }
 
     public float voltDefaultTime
@@ -747,10 +747,10 @@ public partial class GameData : Singleton<GameData>
         set { g_UIMgr = value; }
     }
 
-    public GameObject AdMop
+    public GameObject AdMob
     {
-        get { return g_AdMop; } 
-        set { g_AdMop = value; }
+        get { return g_AdMob; } 
+        set { g_AdMob = value; }
     }
 
     public UI_SCENE UIScene
@@ -901,7 +901,7 @@ public partial class GameData : Singleton<GameData>
     private float _adsMaxTime;
 
     private bool _isUseRevive;
-    private bool _isShowAdColonyRechallange;
+    private bool _isShowAdColonyRechallenge;
 
     private int _useRechallengeCount;
 
