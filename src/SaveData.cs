@@ -116,14 +116,14 @@ public class SaveData : Singleton<SaveData>
         STAGE_MODE_LEVEL,
     }
 
-    private Dictionary<SAVE_DATA, string> _stageDic = new Dictionary<SAVE_DATA, string>();
+    private Dictionary<SAVE_DATA, string> _stagedDic = new Dictionary<SAVE_DATA, string>();
 
     /// <summary>
     /// Stages a value. Nothing is written until updateSaveData.
     /// </summary>
     public void setData(SAVE_DATA key, string value)
     {
-        _stageDic[key] = value;
+        _stagedDic[key] = value;
     }
 
     /// <summary>
@@ -131,10 +131,10 @@ public class SaveData : Singleton<SaveData>
     /// </summary>
     public void updateSaveData()
     {
-        foreach (KeyValuePair<SAVE_DATA, string> item in _stageDic)
+        foreach (KeyValuePair<SAVE_DATA, string> item in _stagedDic)
             PlayerPrefs.SetString(item.Key.ToString(), item.Value);
 
-        _stageDic.Clear();
+        _stagedDic.Clear();
         PlayerPrefs.Save();
     }
 
@@ -150,7 +150,7 @@ public class SaveData : Singleton<SaveData>
     public string getData(SAVE_DATA key)
     {
         string value;
-        if (_stageDic.TryGetValue(key, out value))
+        if (_stagedDic.TryGetValue(key, out value))
             return value;
 
         return PlayerPrefs.GetString(key.ToString(), string.Empty);

@@ -16,8 +16,7 @@ public class SoundManager : Singleton<SoundManager>
 
     public void playSound( AudioSource audio, AudioClip sound )
     {
-        float time = Time.time;
-        float diff = time - _startTime;
+        float diff = Time.time - _startTime;
         // Only plays if over 0.1s passed since the last played sound; skipped requests don't reset
         // the timer.
         if( diff > 0.1 )

@@ -71,9 +71,7 @@ public class UnlockCharacterTitleManager : MonoBehaviour
         // that exists there.
         GameData.CharacterTitleConditionInfo titleInfo = Singleton<GameData>.Instance.characterTitleConditionDic[charID][key];
         
-        string titleDes = Singleton<LanguageMgr>.Instance.getCharacterTitle(charID, key);
-
-        string title = "["+titleDes+"]";
+        string title = "["+Singleton<LanguageMgr>.Instance.getCharacterTitle(charID, key)+"]";
 
         // SPECIAL and HIDDEN titles share one color scheme; every other type uses the normal
         // colors.

@@ -134,9 +134,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
 
             this.unlockEffect.SetActive(true);
 
-            tk2dSpriteAnimator ani = this.unlockEffect.GetComponent<tk2dSpriteAnimator>();
-
-            ani.Play("popup_effect");
+            this.unlockEffect.GetComponent<tk2dSpriteAnimator>().Play("popup_effect");
 
             this.petAnimation.SetActive(true);
             this.petAnimation.GetComponent<PetAnimationManager>().initPet(petID);
@@ -179,9 +177,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
             this.characterAnimation.SetActive(true);
             this.unlockEffect.SetActive(true);
 
-            tk2dSpriteAnimator ani = this.unlockEffect.GetComponent<tk2dSpriteAnimator>();
-
-            ani.Play("popup_effect");
+            this.unlockEffect.GetComponent<tk2dSpriteAnimator>().Play("popup_effect");
 
             this.characterAnimation.GetComponent<CharacterAnimationManager>().initCharacter(charID, skinIndex, false, string.Empty);
 
@@ -221,9 +217,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
 
             this.unlockEffect.SetActive(true);
 
-            tk2dSpriteAnimator ani = this.unlockEffect.GetComponent<tk2dSpriteAnimator>();
-
-            ani.Play("popup_effect");
+            this.unlockEffect.GetComponent<tk2dSpriteAnimator>().Play("popup_effect");
 
             this.petAnimation.SetActive(false);
             this.characterAnimation.SetActive(true);
@@ -255,7 +249,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
 
             // Must run after the unlock above, so a new next character can be rolled once a RANDOM
             // one has been unlocked.
-            _updateRandomCharcterList(charID);
+            _updateRandomNextCharacter(charID);
 
             this.nameLabel.enabled = true;
             this.nameLabel.text = Singleton<GameData>.Instance.CharacterPath[charID].skinList[0].aniName.getNameText();
@@ -310,7 +304,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
         _isOpenPopup = true;
     }
 
-    private void _updateRandomCharcterList(GameData.CHAR_ID charID)
+    private void _updateRandomNextCharacter(GameData.CHAR_ID charID)
     {
         GameData gameData = Singleton<GameData>.Instance;
 
@@ -320,8 +314,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI
         // Other unlocks leave it unchanged.
         if (gameData.CharacterPath[charID].unlockType == GameData.UNLOCK_TYPE.RANDOM)
         {
-            GameData.CHAR_ID nextChar = gameData.getRandomNextCharacter();
-            userData.randomNextCharacter = nextChar;
+            userData.randomNextCharacter = gameData.getRandomNextCharacter();
 
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.RANDOM_NEXT_CHARACTER, userData.randomNextCharacter.ToString());
 

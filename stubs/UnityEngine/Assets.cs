@@ -41,7 +41,7 @@ namespace UnityEngine
             }
             if (systemTypeInstance == typeof(TextAsset) || typeof(Component).IsAssignableFrom(systemTypeInstance) || systemTypeInstance == typeof(GameObject))
                 return null;
-            Object placeholder = (Object)Activator.CreateInstance(systemTypeInstance == typeof(Object) ? typeof(Object) : systemTypeInstance, true);
+            Object placeholder = (Object)Activator.CreateInstance(systemTypeInstance, true);
             placeholder.name = path;
             return placeholder;
         }
