@@ -27,14 +27,14 @@ public partial class GameData : Singleton<GameData>
     public readonly PROMOTION_PROJECT promotionProject;
 
     /// <summary>
-    /// Equals the length of abilityList. Raising one without extending the other lets a level
+    /// Equals the length of abillityList. Raising one without extending the other lets a level
     /// index run past the last multiplier.
     /// </summary>
     public readonly int MAX_HARDMODE_UPGRADE = 16;    
     public readonly int MAX_ATTEND_SET = 13;
 
     /// <summary>
-    /// Holds 25 prices, more than the 16 entries of abilityList, so only indices 0 to 15 line up
+    /// Holds 25 prices, more than the 16 entries of abillityList, so only indices 0 to 15 line up
     /// with a multiplier; index 15 costs 15500. Steps are 500 up to 3000, then 1000 up to 8000,
     /// then 1500 up to 15500, a single 500 to 16000, then 2000 up to 24000 and 3000 up to 36000.
     /// </summary>
@@ -46,7 +46,7 @@ public partial class GameData : Singleton<GameData>
     /// example, index 5 reads 2.0. It has 16 entries, matching MAX_HARDMODE_UPGRADE, so any index
     /// of 16 or more throws IndexOutOfRangeException.
     /// </summary>
-    public readonly float[] abilityList = {1.0f, 1.2f, 1.4f, 1.6f, 1.8f, 2.0f, 2.2f, 2.4f, 2.6f, 2.8f, 3.0f, 3.2f, 3.4f, 3.6f, 3.8f, 4.0f};
+    public readonly float[] abillityList = {1.0f, 1.2f, 1.4f, 1.6f, 1.8f, 2.0f, 2.2f, 2.4f, 2.6f, 2.8f, 3.0f, 3.2f, 3.4f, 3.6f, 3.8f, 4.0f};
 
     public readonly int MODE_HARD_UNLOCK_COUNT = 400;
 
@@ -549,7 +549,7 @@ public partial class GameData : Singleton<GameData>
         set { g_bMiss = value; }
     }
 
-    public float Gauge
+    public float Guage
     {
         get { return g_fGauge; }
         set { g_fGauge = value; }
@@ -747,7 +747,7 @@ public partial class GameData : Singleton<GameData>
         set { g_UIMgr = value; }
     }
 
-    public GameObject AdMob
+    public GameObject AdMop
     {
         get { return g_AdMob; } 
         set { g_AdMob = value; }
